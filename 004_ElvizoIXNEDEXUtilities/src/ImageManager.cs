@@ -103,7 +103,14 @@ namespace Elvizo.IXNEDEX.Utilities
 			// Find the icon that is displayed next to the form and with the task bar item
 			SHFILEINFO shInfo = new SHFILEINFO();
 			// Flags request the large icon, since SHGFI_LARGEICON is zero.
-			SHGetFileInfo(name, 0, ref shInfo, (uint)Marshal.SizeOf(shInfo), SHGFI_ICON);
+			try
+			{
+				SHGetFileInfo(name, 0, ref shInfo, (uint)Marshal.SizeOf(shInfo), SHGFI_ICON);
+			}
+			catch (DllNotFoundException)
+			{
+				return null;
+			}
 			// ToInt32 throws on 64-bit handles above int range.
 			if (shInfo.hIcon.ToInt32() != 0)
 			{

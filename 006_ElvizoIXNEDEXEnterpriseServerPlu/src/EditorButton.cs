@@ -9,6 +9,8 @@ namespace Elvizo.IXNEDEX.EnterpriseServer.PlugInSDK.Interfaces
         Button1 = 1,
         Button2 = 2,
         Button3 = 3,
-        Button4 = 4
+        Button4 = 4,
+        OK = Button1,
+        Cancel = Button2
     }
 }

@@ -19,6 +19,7 @@ namespace Elvizo.IXNEDEX.EnterpriseServer.PlugInSDK.Interfaces
         Close = 128,
         YesToAll = 256,
         NoToAll = 512,
+        Finish = 1024,
         OKCancel = OK | Cancel,
         OKRetry = OK | Retry,
         OKRetryCancel = OK | Retry | Cancel,

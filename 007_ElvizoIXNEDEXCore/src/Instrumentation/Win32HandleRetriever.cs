@@ -21,7 +21,14 @@ namespace Elvizo.IXNEDEX.Core.Instrumentation
         {
             // Flag 1 is GR_USEROBJECTS, which counts USER objects. GetCurrentProcess returns a
             // pseudo-handle that needs no closing. A result of 0 can also mean the call failed.
-            return Convert.ToInt32( GetGuiResources( GetCurrentProcess(), 1 ) );
+            try
+            {
+                return Convert.ToInt32( GetGuiResources( GetCurrentProcess(), 1 ) );
+            }
+            catch ( Exception e ) when ( e is DllNotFoundException || e is EntryPointNotFoundException )
+            {
+                return 0;
+            }
         }
     }
 }
