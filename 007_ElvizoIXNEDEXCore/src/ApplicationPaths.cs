@@ -24,9 +24,9 @@ namespace Elvizo.IXNEDEX.Core
 
 		private ApplicationPaths()
 		{
-			g1Assemblies = new IO.DirectoryInfo( System.IO.Path.Combine( System.IO.Path.GetTempPath(), "g1Assemblies\\" ) );
-			clients = new IO.DirectoryInfo( Path.Combine( g1Assemblies.FullName, "clients\\" ) );
-			reports = new IO.DirectoryInfo( Path.Combine( g1Assemblies.FullName, "reports\\" ) );
+			g1Assemblies = new IO.DirectoryInfo( System.IO.Path.Combine( System.IO.Path.GetTempPath(), "g1Assemblies" ) );
+			clients = new IO.DirectoryInfo( Path.Combine( g1Assemblies.FullName, "clients" ) );
+			reports = new IO.DirectoryInfo( Path.Combine( g1Assemblies.FullName, "reports" ) );
 
 			// CreateDirectory also creates g1Assemblies as a parent, but clients is never created
 			// here, so readers must check it exists.
