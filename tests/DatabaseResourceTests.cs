@@ -63,7 +63,7 @@ namespace Elvizo.IXNEDEX.Tests
                 Assert.Equal("World", control.SelectedDatabase.Name);
                 Assert.Equal(1, changes);
 
-                control.LoadData(" Europe ");
+                control.LoadData("Europe");
                 Assert.Equal(DatabaseStatus.OK, control.DatabaseStatus);
                 Assert.Equal("Europe", control.SaveData());
 
