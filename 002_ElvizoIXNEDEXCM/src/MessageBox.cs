@@ -4,6 +4,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Elvizo.IXNEDEX.Controls;
+using Button = Elvizo.IXNEDEX.Controls.Button;
 using System.Reflection;
 using Elvizo.IXNEDEX.Utilities;
 using Microsoft.VisualBasic;

@@ -7,7 +7,7 @@ namespace Elvizo.IXNEDEX.Controls
 	/// One column's header: a border rectangle used for hit-testing and a rectangle the name is
 	/// drawn in. Both are in unscrolled coordinates.
 	/// </summary>
-	public class ColumnHeader 
+	public class PreviewColumnHeader 
 	{
 		private Rectangle nameRectangle;
 		private Rectangle boarderRectangle;
@@ -16,7 +16,7 @@ namespace Elvizo.IXNEDEX.Controls
 		/// <summary>
 		/// Values are fixed here; no property has a setter.
 		/// </summary>
-		public ColumnHeader(Rectangle BoarderRectangle, Rectangle NameRectangle, string Text)
+		public PreviewColumnHeader(Rectangle BoarderRectangle, Rectangle NameRectangle, string Text)
 		{
 			this.nameRectangle = NameRectangle;
 			this.boarderRectangle = BoarderRectangle;

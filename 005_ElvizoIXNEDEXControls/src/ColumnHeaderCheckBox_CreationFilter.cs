@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using ColumnHeader = Infragistics.Win.UltraWinGrid.ColumnHeader;
 
 namespace Elvizo.IXNEDEX.Controls
 {

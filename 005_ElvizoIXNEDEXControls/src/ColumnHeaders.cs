@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace Elvizo.IXNEDEX.Controls
 {
-	[ToolboxItem(true), ToolboxBitmap(typeof(ColumnHeader), "ColumnHeader.bmp")]
+	[ToolboxItem(true), ToolboxBitmap(typeof(PreviewColumnHeader), "ColumnHeader.bmp")]
 	public class ColumnHeaders : System.Windows.Forms.Control
 	{
 		#region Declarations
@@ -71,7 +71,7 @@ namespace Elvizo.IXNEDEX.Controls
 					// centred.
 					rectLoc.Y=(this.Height-this.Font.Height)/2;
 					Rectangle Name = new Rectangle(rectLoc, rectSize);
-					ColumnHeader msh1 = new ColumnHeader(Boarder, Name, pcol.Name); 
+					PreviewColumnHeader msh1 = new PreviewColumnHeader(Boarder, Name, pcol.Name); 
 					this.headerRectangles.Add(msh1);
 				}
 			}
@@ -120,7 +120,7 @@ namespace Elvizo.IXNEDEX.Controls
 			base.OnMouseMove (e);
 			foreach (object shapeObj in this.headerRectangles)
 			{
-				ColumnHeader shape = shapeObj as ColumnHeader;
+				PreviewColumnHeader shape = shapeObj as PreviewColumnHeader;
 				if (shape != null)
 				{
 					// Removes the scroll offset so the point matches the unscrolled rectangles;
@@ -244,7 +244,7 @@ namespace Elvizo.IXNEDEX.Controls
 			// draw the border of the ruler
 			foreach (object colObj in this.headerRectangles)
 			{
-				ColumnHeader col = colObj as ColumnHeader;
+				PreviewColumnHeader col = colObj as PreviewColumnHeader;
 				if (col != null)
 				{
 					g.DrawRectangle(pen1, col.BoarderRectangle);

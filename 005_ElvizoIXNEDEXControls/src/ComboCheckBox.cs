@@ -53,7 +53,7 @@ namespace Elvizo.IXNEDEX.Controls
             this.components = new System.ComponentModel.Container();
             Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
             Infragistics.Win.UltraWinEditors.DropDownEditorButton dropDownEditorButton1 = new Infragistics.Win.UltraWinEditors.DropDownEditorButton();
-            this.checkedListBox = new System.Windows.Forms.CheckedListBox();
+            this.checkedListBox = new CheckedListBox();
             this.textEditor = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             ((System.ComponentModel.ISupportInitialize)(this.textEditor)).BeginInit();
             this.SuspendLayout();

@@ -154,12 +154,12 @@ namespace Elvizo.IXNEDEX.Controls
         /// </summary>
         /// <param name="x"></param>
         /// <param name="y"></param>
-        public HitTestInfo HitTest(int x, int y)
+        public Elvizo.IXNEDEX.Controls.HitTestInfo HitTest(int x, int y)
         {
             int rowIdx = -1;
             int colIdx = -1;
 
-            HitTestInfo info = null;
+            Elvizo.IXNEDEX.Controls.HitTestInfo info = null;
 
             // ask underlying grid's layout where point belongs
             UIElement element = DisplayLayout.UIElement.ElementFromPoint(new Point(x, y));
@@ -185,7 +185,7 @@ namespace Elvizo.IXNEDEX.Controls
                 }
 
                 // The header flag is always false, because it is set only in the constructor.
-                info = new HitTestInfo(rowIdx, colIdx, cell, row, col, header);
+                info = new Elvizo.IXNEDEX.Controls.HitTestInfo(rowIdx, colIdx, cell, row, col, header);
             }
 
             return info;
@@ -196,7 +196,7 @@ namespace Elvizo.IXNEDEX.Controls
         /// point
         /// </summary>
         /// <param name="point"></param>
-        public HitTestInfo HitTest(Point point)
+        public Elvizo.IXNEDEX.Controls.HitTestInfo HitTest(Point point)
         {
             return HitTest(point.X, point.Y);
         }

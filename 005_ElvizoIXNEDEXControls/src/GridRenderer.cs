@@ -349,4 +349,6 @@ namespace Elvizo.IXNEDEX.Controls
 
         #endregion // Rendering Methods
     }
+
+    internal enum FormatType { Currency, Percent, Message, Identifier, Normal }
 }

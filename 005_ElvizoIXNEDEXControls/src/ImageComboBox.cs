@@ -9,7 +9,7 @@ namespace Elvizo.IXNEDEX.Controls {
 	/// Combo box that draws each item itself so an image from ImageList can sit to the left of the
 	/// text.
 	/// </summary>
-	public class ImageComboBox : ComboBox {
+	public class ImageComboBox : System.Windows.Forms.ComboBox {
 		private ImageList imgs = new ImageList();
 
 		/// <summary>

@@ -74,4 +74,8 @@ namespace Elvizo.IXNEDEX.Controls
 		}
 
 	}
+
+	public delegate void ItemSelectedEventHandler(object sender, ItemSelectedEventArgs e);
+
+	public delegate void CheckBoxValueChangedEventHandler(object sender, CheckBoxValueChangedEventArgs e);
 }

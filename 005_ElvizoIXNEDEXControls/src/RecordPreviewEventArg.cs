@@ -30,4 +30,6 @@ namespace Elvizo.IXNEDEX.Controls
 			this.selectionState = selectionState;
 		}
 	}
+
+	public delegate void ColumnSelectedEventHandler(object sender, RecordPreviewEventArg e);
 }

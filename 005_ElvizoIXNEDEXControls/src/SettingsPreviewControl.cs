@@ -276,7 +276,7 @@ namespace Elvizo.IXNEDEX.Controls
                     ultraGridColumn.DefaultCellValue = false;
                     // Enable row editing using a combo box, as buttons aren't
                     // really good with boolean editing
-                    ultraGridColumn.Style = ColumnStyle.DropDownList;
+                    ultraGridColumn.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
                     Infragistics.Win.ValueList boolvlist = new Infragistics.Win.ValueList();
                     boolvlist.ValueListItems.Add(false);
                     boolvlist.ValueListItems.Add(true);

@@ -7,6 +7,7 @@ using Infragistics.Win.UltraWinGrid;
 
 
 using Elvizo.IXNEDEX.Controls.Properties;
+using Resources = Elvizo.IXNEDEX.Controls.Properties.Resources;
 
 namespace Elvizo.IXNEDEX.Controls.FileBrowser
 {

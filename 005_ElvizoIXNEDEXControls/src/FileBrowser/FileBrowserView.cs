@@ -11,6 +11,7 @@ using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
 using System.Collections.Specialized;
 using Elvizo.IXNEDEX.Controls.Properties;
+using Resources = Elvizo.IXNEDEX.Controls.Properties.Resources;
 
 
 namespace Elvizo.IXNEDEX.Controls.FileBrowser
@@ -127,7 +128,7 @@ namespace Elvizo.IXNEDEX.Controls.FileBrowser
 			browserForm.folderUpButton.Appearance.BorderColor = Color.White;
 
 			browserForm.dataItemsGrid.Click += new EventHandler(dataItemsGrid_Click);
-			browserForm.dataItemsGrid.CellDoubleClicked += new Elvizo.IXNEDEX.Controls.FileBrowser.Grid.CellDoubleClickedEventHandler(dataItemsGrid_CellDoubleClicked);
+			browserForm.dataItemsGrid.CellDoubleClicked += new Grid.CellDoubleClickedEventHandler(dataItemsGrid_CellDoubleClicked);
 			browserForm.dataItemsGrid.AfterSortChange += new Infragistics.Win.UltraWinGrid.BandEventHandler(dataItemsGrid_AfterSortChange);
 			browserForm.dataItemsGrid.BeforeSortChange += 
 				new BeforeSortChangeEventHandler(dataItemsGrid_BeforeSortChange);

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Elvizo.IXNEDEX.Controls.Properties;
+using Resources = Elvizo.IXNEDEX.Controls.Properties.Resources;
 using Infragistics.Win.UltraWinGrid;
 using System.Data;
 using Elvizo.IXNEDEX.EnterpriseServer.PlugInSDK.Base;

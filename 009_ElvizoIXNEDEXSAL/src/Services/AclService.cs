@@ -2,7 +2,7 @@ using Elvizo.IXNEDEX.SAL.Services.Internal;
 
 namespace Elvizo.IXNEDEX.SAL.Services
 {
-    public class AclService
+    public partial class AclService
     {
         private readonly IAclManager _manager;
 

@@ -9,7 +9,7 @@ namespace Elvizo.IXNEDEX.SAL.Services
     /// to provide Just-in-Time connections.  Each time an instance of this class is instantiated by the ServiceFacade it operates off 
     /// of the most recently updated File Service Connection in order to ensure communications remain "live".
     /// </summary>
-    public class ProductResourceConfigurationService
+    public partial class ProductResourceConfigurationService
     {
         /// <summary>
         /// This is a collaborator delegate that performs the operations that are exposed by this service interface.

@@ -7,7 +7,6 @@ using System.Net;
 using System.Reflection;
 using System.Resources;
 using System.Windows.Forms;
-using Elvizo.IXNEDEX.Core.WindowsService;
 using Elvizo.IXNEDEX.EnterpriseServer.PlugInSDK.Base;
 using Elvizo.IXNEDEX.EnterpriseServer.PlugInSDK.Interfaces;
 using Elvizo.IXNEDEX.Managers.Assemblies;

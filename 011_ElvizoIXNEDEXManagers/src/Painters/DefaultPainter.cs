@@ -130,7 +130,7 @@ namespace Elvizo.IXNEDEX.Managers.Painters
          else if (this.imageEncodedString != null)
          {
             // Decodes the image from its string form instead of looking it up by name.
-            Image foundImage = ImageConverter.StringToImage(this.imageEncodedString);
+            Image foundImage = Elvizo.IXNEDEX.Utilities.ImageConverter.StringToImage(this.imageEncodedString);
             if (foundImage != null)
             {
                this.image = foundImage;
