@@ -1,6 +1,10 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using Xunit;
+
+// Dialogs are modal on the test thread and the services share one connection: tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Elvizo.IXNEDEX.Tests
 {

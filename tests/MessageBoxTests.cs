@@ -10,13 +10,7 @@ using MessageBox = Elvizo.IXNEDEX.CM.MessageBox;
 
 namespace Elvizo.IXNEDEX.Tests
 {
-    [CollectionDefinition("Dialogs", DisableParallelization = true)]
-    public class DialogCollection
-    {
-    }
-
     // 002.1 - 002.3
-    [Collection("Dialogs")]
     public class MessageBoxTests
     {
         static string Text(Form form)
