@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -41,6 +42,7 @@ namespace Client
         public readonly AuthenticationManager AuthenticationManager;
         public readonly StartupManager StartupManager;
         public readonly ViewManager ViewManager;
+        public readonly List<StageDefinition> Stages;
 
         public ClientApplication()
         {
@@ -60,7 +62,7 @@ namespace Client
 
             AssemblyCache.AssemblyLoaders = new IAssemblyLoader[]
             {
-                new LocalAssemblyLoader { Paths = new[] { folder }, AssemblyLocationMap = new AssemblyLocationMap() }
+                new LocalAssemblyLoader { Paths = new[] { folder, Path.Combine(folder, "plugins") }, AssemblyLocationMap = new AssemblyLocationMap() }
             };
             new AssemblyCacheConfigurator(AssemblyCache).Initialize();
             HelpManager = new HelpManager(AssemblyCache);
@@ -78,6 +80,13 @@ namespace Client
             };
             AuthenticationManager = new AuthenticationManager(provider);
 
+            Stages = StageDefinition.Load(folder);
+            foreach (StageDefinition stage in Stages)
+            {
+                StageDefinition definition = stage;
+                definition.AssemblyCache = AssemblyCache;
+                Registry.RegisterSingleton("StageView." + definition.Name, () => new StageView(definition, EventMediator));
+            }
             var objectStore = new DynamicObjectStore { ApplicationContext = Registry };
             ViewManager = new ViewManager(new ViewCache(objectStore));
 

@@ -1,8 +1,13 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Elvizo.IXNEDEX.ApplicationShell.Events;
 using Elvizo.IXNEDEX.ApplicationShell.Events.Framework;
+using Elvizo.IXNEDEX.EnterpriseServer.PlugInSDK.Interfaces;
 using Elvizo.IXNEDEX.Managers.Views;
+using Elvizo.IXNEDEX.Managers.Views.Events;
 using Elvizo.IXNEDEX.SAL;
 
 namespace Client
@@ -14,6 +19,8 @@ namespace Client
     {
         private readonly ClientApplication application;
         public readonly ShowViewControl ShowViewControl;
+        public readonly TreeView Palette = new TreeView { Dock = DockStyle.Left, Width = 220, HideSelection = false, ShowNodeToolTips = true };
+        private readonly List<IView> stageViews = new List<IView>();
 
         public MainWindow(ClientApplication application)
         {
@@ -28,6 +35,10 @@ namespace Client
                 Dock = DockStyle.Fill
             };
             Controls.Add(ShowViewControl);
+            Controls.Add(new Splitter { Dock = DockStyle.Left });
+            Controls.Add(Palette);
+            Palette.ImageList = new ImageList();
+            Palette.AfterSelect += OnPaletteSelect;
 
             var menu = new MenuStrip();
             menu.Items.Add(Menu("&File",
@@ -58,11 +69,58 @@ namespace Client
             base.OnLoad(e);
             Fire(new MainFormLoadEvent());
             Loaded = true;
+            FillPalette();
+        }
+
+        /// <summary>
+        /// One entry per stage, under its folder, with the label, image and tooltip of its localizer.
+        /// A stage whose plug-in cannot be created shows under its name and opens its error view.
+        /// </summary>
+        private void FillPalette()
+        {
+            foreach (StageDefinition stage in application.Stages)
+            {
+                string id = application.ViewManager.Add("StageView." + stage.Name);
+                IView view = application.ViewManager.Get(id);
+                stageViews.Add(view);
+                var stageView = view as StageView;
+                IPlugInLocalizer localizer = stageView == null ? null : stageView.Localizer;
+                TreeNodeCollection nodes = Palette.Nodes;
+                if (localizer != null && !string.IsNullOrEmpty(localizer.Folder))
+                {
+                    TreeNode folder = nodes.Cast<TreeNode>().FirstOrDefault(n => n.Text == localizer.Folder)
+                        ?? nodes.Add(localizer.Folder, localizer.Folder, AddImage(localizer.FolderImage));
+                    folder.SelectedImageIndex = folder.ImageIndex;
+                    nodes = folder.Nodes;
+                }
+                TreeNode node = nodes.Add(id, localizer == null ? stage.Name : localizer.Label, AddImage(localizer == null ? null : localizer.Image));
+                node.SelectedImageIndex = node.ImageIndex;
+                node.ToolTipText = localizer == null ? null : localizer.Tooltip;
+                node.Tag = id;
+            }
+            Palette.ExpandAll();
+        }
+
+        private int AddImage(Image image)
+        {
+            if (image == null)
+                return -1;
+            Palette.ImageList.Images.Add(image);
+            return Palette.ImageList.Images.Count - 1;
+        }
+
+        private void OnPaletteSelect(object sender, TreeViewEventArgs e)
+        {
+            var id = e.Node.Tag as string;
+            if (id != null)
+                Fire(new ShowViewEvent(id));
         }
 
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
             base.OnFormClosed(e);
+            foreach (IView view in stageViews)
+                view.Shutdown();
             try
             {
                 ServiceFacade.Instance.TokenService.Logout();
