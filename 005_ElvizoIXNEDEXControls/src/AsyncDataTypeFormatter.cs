@@ -18,7 +18,7 @@ namespace Elvizo.IXNEDEX.Controls
         private readonly IPatternValidator validator;
         private readonly ComboEditor patternEditor;
         private readonly System.Windows.Forms.ComboBox localeEditor;
-        private readonly Label resultLabel;
+        private readonly System.Windows.Forms.Label resultLabel;
         private readonly ErrorProvider errorProvider;
         private BackgroundWorker backgroundWorker;
 
@@ -28,7 +28,7 @@ namespace Elvizo.IXNEDEX.Controls
         /// </summary>
         protected internal AsyncDataTypeFormatter() { } // So that it can be subclassed without a background worker
 
-        internal AsyncDataTypeFormatter(ComboEditor patternEditor, System.Windows.Forms.ComboBox localeEditor, Label resultLabel, ErrorProvider errorProvider, IPatternValidator validator)
+        internal AsyncDataTypeFormatter(ComboEditor patternEditor, System.Windows.Forms.ComboBox localeEditor, System.Windows.Forms.Label resultLabel, ErrorProvider errorProvider, IPatternValidator validator)
         {
             this.patternEditor = patternEditor;
             this.localeEditor = localeEditor;
