@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Elvizo.IXNEDEX.ApplicationShell.Events.Framework;
 using Elvizo.IXNEDEX.EnterpriseServer.PlugInSDK.Base;
@@ -46,7 +45,7 @@ namespace Client
 
         public ClientApplication()
         {
-            string folder = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+            string folder = AppDomain.CurrentDomain.BaseDirectory;
             Environment.CurrentDirectory = folder;
             XmlConfigurator.Configure(new FileInfo(Path.Combine(folder, "log4net.config")));
             Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),
@@ -57,7 +56,7 @@ namespace Client
             BootstrapContext.GetInstance().AppName = ApplicationName;
 
             Registry.RegisterSingleton("InMemoryCache", InMemoryCache);
-            Registry.RegisterConfigurer("FolderService", target => EventHelper.SetEventMediator(target, EventMediator));
+            Registry.RegisterConfigurer("FolderService", target => ((IEventSubscriber)target).EventMediator = EventMediator);
             ServiceFacade facade = ServiceFacade.Instance;
 
             AssemblyCache.AssemblyLoaders = new IAssemblyLoader[]
