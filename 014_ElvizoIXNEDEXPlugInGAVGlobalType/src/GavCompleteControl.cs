@@ -81,7 +81,7 @@ namespace Elvizo.IXNEDEX.PlugIn.GAV.GlobalTypeAhead
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.ErrorProvider errorProvider;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel3;
-        private Common.Applications.DatabaseResource.Databases.DatabaseControl gcDatabaseControl;
+        private global::Common.Applications.DatabaseResource.Databases.DatabaseControl gcDatabaseControl;
         private Elvizo.IXNEDEX.Controls.NumericEditor numericEditorMaxCandidates;
         private Elvizo.IXNEDEX.Controls.BevelLabel bevelLabel1;
         private System.Windows.Forms.Label label1;
@@ -405,7 +405,7 @@ namespace Elvizo.IXNEDEX.PlugIn.GAV.GlobalTypeAhead
                     comboBoxSearchType.AddItem(mode, ConvertModeToLocalizedString(mode));
                 }
             }
-            comboBoxSearchType.Text = Resources.ALL;
+            comboBoxSearchType.Text = Resources.Address;
         }
    
         /// <summary>
@@ -615,7 +615,7 @@ namespace Elvizo.IXNEDEX.PlugIn.GAV.GlobalTypeAhead
             this.checkBoxMatchOnAddressNumber = new Elvizo.IXNEDEX.Controls.CheckBox();
             this.comboBoxDefaultCountry = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
             this.lblSearchType = new System.Windows.Forms.Label();
-            this.gcDatabaseControl = new Common.Applications.DatabaseResource.Databases.DatabaseControl();
+            this.gcDatabaseControl = new global::Common.Applications.DatabaseResource.Databases.DatabaseControl();
             this.numericEditorMaxCandidates = new Elvizo.IXNEDEX.Controls.NumericEditor();
             this.bevelLabel1 = new Elvizo.IXNEDEX.Controls.BevelLabel();
             this.label1 = new System.Windows.Forms.Label();

@@ -15,7 +15,7 @@ namespace Elvizo.IXNEDEX.PlugIn.GAV.GlobalTypeAhead
     {
         #region Fields
 
-        private GavCompleteControl myControl;
+        private GavCompleteControl myControl = new GavCompleteControl();
         private GavCompleteModel model;
 
         #endregion Fields
