@@ -6,7 +6,6 @@ using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
 using Common.Applications.DatabaseResource.Databases;
-using Common.XmlDataRoutines;
 using Elvizo.IXNEDEX.EnterpriseServer.PlugInSDK.Base;
 using Elvizo.IXNEDEX.EnterpriseServer.PlugInSDK.Interfaces;
 using Common.Applications.DatabaseResource.Interfaces;
@@ -837,7 +836,7 @@ namespace Elvizo.IXNEDEX.PlugIn.GAV.GlobalAddressValidation
 			{
 				// An unknown country is flagged only when a database is specified. Without a
 				// database, the list may be empty, so the text is accepted as is.
-				if (defaultCountryComboBox.FindStringExact(country) < 0 && isDBSpecified)
+				if (defaultCountryComboBox.FindStringExact(country) < 0 && DBSpecified)
 				{
 					errorProvider.SetError(defaultCountryComboBox, string.Format(Properties.Resources.DefaultCountryError, country));
 				}

@@ -28,8 +28,8 @@ namespace Elvizo.IXNEDEX.PlugIn.GAV.GlobalAddressValidation
                 string[] names = Enum.GetNames(typeof(AliasStreetSettings));
                 foreach (string name in names)
                 {
-                    this.ReturnAliasStreetComboBox.AddItem((object)name,
-                        (object)this.ConvertModeToLocalizedString(name));
+                    this.ReturnAliasStreetComboBox.AddItem(name,
+                        ConvertModeToLocalizedString(name));
                 }
             }
 
@@ -51,8 +51,8 @@ namespace Elvizo.IXNEDEX.PlugIn.GAV.GlobalAddressValidation
                 string[] names = Enum.GetNames(typeof(CasingSettings));
                 foreach (string name in names)
                 {
-                    this.outputCasingComboBox.AddItem((object)name,
-                        (object)this.ConvertModeToLocalizedString(name));
+                    this.outputCasingComboBox.AddItem(name,
+                        ConvertModeToLocalizedString(name));
                 }
             }
 
@@ -70,8 +70,8 @@ namespace Elvizo.IXNEDEX.PlugIn.GAV.GlobalAddressValidation
                 string[] names = Enum.GetNames(typeof(DualAddressSettings));
                 foreach (string name in names)
                 {
-                    this.DualAddressComboBox.AddItem((object)name,
-                        (object)this.ConvertModeToLocalizedString(name));
+                    this.DualAddressComboBox.AddItem(name,
+                        ConvertModeToLocalizedString(name));
                 }
             }
 
@@ -90,8 +90,8 @@ namespace Elvizo.IXNEDEX.PlugIn.GAV.GlobalAddressValidation
                 string[] names = Enum.GetNames(typeof(Match_Mode));
                 foreach (string name in names)
                 {
-                    this.matchModeComboBox.AddItem((object)name,
-                        (object)this.ConvertModeToLocalizedString(name));
+                    this.matchModeComboBox.AddItem(name,
+                        ConvertModeToLocalizedString(name));
                 }
             }
             // Unlike the other lists, the default here is set through Value with an enum member,
@@ -112,8 +112,8 @@ namespace Elvizo.IXNEDEX.PlugIn.GAV.GlobalAddressValidation
                 string[] names = Enum.GetNames(typeof(ReturnSuiteLinkSecondarySettings));
                 foreach (string name in names)
                 {
-                    this.ReturnSuiteLinkSecondaryComboBox.AddItem((object)name,
-                        (object)this.ConvertModeToLocalizedString(name));
+                    this.ReturnSuiteLinkSecondaryComboBox.AddItem(name,
+                        ConvertModeToLocalizedString(name));
                 }
             }
 
@@ -136,8 +136,8 @@ namespace Elvizo.IXNEDEX.PlugIn.GAV.GlobalAddressValidation
                 string[] names = Enum.GetNames(typeof(LogLevelsettings));
                 foreach (string name in names)
                 {
-                    this.LogLevelComboBox.AddItem((object)name,
-                        (object)this.ConvertModeToLocalizedString(name));
+                    this.LogLevelComboBox.AddItem(name,
+                        ConvertModeToLocalizedString(name));
                 }
             }
 
@@ -300,11 +300,11 @@ namespace Elvizo.IXNEDEX.PlugIn.GAV.GlobalAddressValidation
         /// </summary>
         protected void OnContentChanged()
         {
-            if (this.b != null)
+            if (this.ContentChangedEvent != null)
             {
                 // Raised with string.Empty as the sender rather than this control. The null check
                 // means no subscribers is not an error.
-                this.b(string.Empty, EventArgs.Empty);
+                this.ContentChangedEvent(string.Empty, EventArgs.Empty);
             }
         }
 
@@ -688,7 +688,7 @@ namespace Elvizo.IXNEDEX.PlugIn.GAV.GlobalAddressValidation
             {
                 // One failing condition is enough to turn SERP off. The match mode check compares
                 // against the enum value Match_Mode.Custom, not its name.
-                if (!this.matchModeComboBox.Value.Equals(GlobalAddressValidationControl.Match_Mode.Custom)
+                if (!this.MatchMode.Equals(GlobalAddressValidationControl.Match_Mode.Custom.ToString())
                     || !this.AddressNumber || !this.CountrySpecificFields
                     || !this.ParsedAddress || this.PostalFallbackOff || this.CityFallbackOff)
                 {

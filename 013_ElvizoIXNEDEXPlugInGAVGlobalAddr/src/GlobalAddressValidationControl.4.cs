@@ -6,7 +6,6 @@ namespace Elvizo.IXNEDEX.PlugIn.GAV.GlobalAddressValidation
     using Elvizo.IXNEDEX.Controls;
 
     using Elvizo.IXNEDEX.ClientInterfaces;
-    using Elvizo.IXNEDEX.DatabaseResource.Dto;
 
     using Elvizo.IXNEDEX.EnterpriseServer.PlugInSDK.Interfaces;
     using Elvizo.IXNEDEX.EnterpriseServer.PlugInSDK.Base;

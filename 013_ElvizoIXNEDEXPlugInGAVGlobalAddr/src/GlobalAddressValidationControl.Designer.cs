@@ -90,7 +90,7 @@ namespace Elvizo.IXNEDEX.PlugIn.GAV.GlobalAddressValidation
             this.ultraTabPageControl5 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             this.tableLayoutPanel6 = new System.Windows.Forms.TableLayoutPanel();
             this.serpFlagCheckBox = new System.Windows.Forms.CheckBox();
-            this.GAMUSDatabaseControl = new Common.Applications.DatabaseResource.Databases.DatabaseControl();
+            this.GAMUSDatabaseControl = new global::Common.Applications.DatabaseResource.Databases.DatabaseControl();
             this.casingLevelLabel = new System.Windows.Forms.Label();
             this.inputAddressCheckBox = new System.Windows.Forms.CheckBox();
             this.matchScoreCheckBox = new System.Windows.Forms.CheckBox();
@@ -113,7 +113,7 @@ namespace Elvizo.IXNEDEX.PlugIn.GAV.GlobalAddressValidation
             this.postalFallbackCheckBox = new System.Windows.Forms.CheckBox();
             this.defautCountryLabel = new System.Windows.Forms.Label();
             this.defaultCountryComboBox = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
-            this.GAVDatabaseControl = new Common.Applications.DatabaseResource.Databases.DatabaseControl();
+            this.GAVDatabaseControl = new global::Common.Applications.DatabaseResource.Databases.DatabaseControl();
             this.bevelLabel1 = new Elvizo.IXNEDEX.Controls.BevelLabel();
             this.bevelLabel2 = new Elvizo.IXNEDEX.Controls.BevelLabel();
             this.maximumResultsNumericEditor = new Elvizo.IXNEDEX.Controls.NumericEditor();

@@ -7,7 +7,7 @@ namespace Elvizo.IXNEDEX.PlugIn.GAV.GlobalAddressValidation
     using System.Resources;
     using System.Windows.Forms;
     using Elvizo.IXNEDEX.EnterpriseServer.PlugInSDK.Interfaces;
-    using Common.Applications.DatabaseResource;
+    using global::Common.Applications.DatabaseResource;
     using System.Data;
     using PlugIn.GAV.GlobalAddressValidation.Properties;
 
@@ -215,82 +215,6 @@ namespace Elvizo.IXNEDEX.PlugIn.GAV.GlobalAddressValidation
         private bool dirty = false;
         private bool serpChecked = false;
         bool isDBSpecified = false;
-
-        /// <summary>
-        /// Initializes a new instance of the <see cref="GlobalAddressValidationControl" /> class.
-        /// </summary><remarks>
-        /// Inherits the base constructor.
-        /// </remarks>
-        public GlobalAddressValidationControl()
-            : base()
-        {
-            InitializeComponent();
-            // Initialize resource manager of UI local string messages.
-            globalResourceString = new System.Resources.ResourceManager(typeof(Elvizo.IXNEDEX.PlugIn.GAV.GlobalAddressValidation.Properties.Resources));
-
-            // Get a list of the countries which are available, initializing the drop down lists with them.
-            this.InitializeCountries();
-            // Assigns the property keys to the control Tags and checks AddressNumber as the
-            // default.
-            this.UpdateControlsDatatable();
-
-            // Set the country of the US component to be the US.
-            this.DefaultCountry = "US";
-            string dbName = DATASET;
-            // Repeats the database-name resolution from InitializeCountries, so the constructor
-            // decides for itself whether a real database is present.
-            if (this.GAVDatabaseControl.SelectedDatabase != null && this.GAVDatabaseControl.SelectedDatabase.Name == dbName)
-            {
-                dbName = ((DatabaseLookupItem)this.GAVDatabaseControl.SelectedLookupItem).TableName;
-            }
-            DataTable table = new DataTable();
-            Database dbobj;
-            // Kept when no real database is found, when the query returns null, or when it returns
-            // no rows.
-            string country = "US";
-            string queryStr = "SELECT * from GAMCountryInfo";
-            if (this.GAVDatabaseControl.SelectedDatabase != null)
-            {
-
-                if (Database.IsValidConnectionString(((DatabaseLookupItem)this.GAVDatabaseControl.SelectedLookupItem).DatabaseConnectionString, ((DatabaseLookupItem)this.GAVDatabaseControl.SelectedLookupItem).DatabaseProvider.Trim()))
-                {
-                    dbobj = Database.CreateDatabase(((DatabaseLookupItem)this.GAVDatabaseControl.SelectedLookupItem).DatabaseConnectionString, ((DatabaseLookupItem)this.GAVDatabaseControl.SelectedLookupItem).DatabaseProvider.Trim(), dbName);
-                    if (dbobj.IsRealDataBase)
-                    {
-                        isDBSpecified = true;
-                        // isDBSpecified gates the query below. DBSpecified records the same result
-                        // for the rest of the control.
-                        DBSpecified = true;
-                    }
-                }
-            }
-            if (isDBSpecified)
-            {
-                // Runs only when a real database was found. The control's connection was already
-                // set by InitializeCountries.
-                table = this.GAVDatabaseControl.ExecuteSql(queryStr);
-                if (table != null)
-                {
-                    // An empty table leaves the default country as "US".
-                    if (table.Rows.Count > 0)
-                    {
-                        // Only the first row is read. A DBNull value becomes an empty string,
-                        // which clears the combo box text and makes DefaultCountry return
-                        // string.Empty.
-                        country = table.Rows[0]["DefaultCountry"].ToString();
-                        this.DefaultCountry = country;
-                    }
-                }
-            }
-
-            // Passes the current text back through the setter, so Text and Value hold the same
-            // string whichever path set it.
-            DefaultCountry = DefaultCountry;
-            // Assigned to the field rather than to IsDirty, so no ContentChanged is raised. The
-            // control starts clean after the initial values above are applied.
-            this.dirty = false;
-
-        }
 
         /// <summary>
         /// Gets or sets a value indicating whether this instance is dirty.
@@ -1391,7 +1315,6 @@ namespace Elvizo.IXNEDEX.PlugIn.GAV.GlobalAddressValidation
         private ResourceManager locRM = null;
 
         #region Controls
-        private System.ComponentModel.IContainer components;
         private Elvizo.IXNEDEX.Controls.TabControl tabControl1;
         private Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage ultraTabSharedControlsPage1;
         private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl1;
@@ -1413,7 +1336,7 @@ namespace Elvizo.IXNEDEX.PlugIn.GAV.GlobalAddressValidation
         private Elvizo.IXNEDEX.Controls.ComboBox LogLevelComboBox;
         private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl5;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel6;
-        private Common.Applications.DatabaseResource.Databases.DatabaseControl GAVDatabaseControl;
+        private global::Common.Applications.DatabaseResource.Databases.DatabaseControl GAVDatabaseControl;
         private Elvizo.IXNEDEX.Controls.BevelLabel bevelLabel1;
         private Infragistics.Win.UltraWinEditors.UltraComboEditor defaultCountryComboBox;
         private System.Windows.Forms.Label defautCountryLabel;
@@ -1463,7 +1386,7 @@ namespace Elvizo.IXNEDEX.PlugIn.GAV.GlobalAddressValidation
         private Elvizo.IXNEDEX.Controls.Button btnMailerData;
         private Elvizo.IXNEDEX.Controls.Button btnAddrScanOptions;
         private System.Windows.Forms.Label label3;
-        private Common.Applications.DatabaseResource.Databases.DatabaseControl GAMUSDatabaseControl;
+        private global::Common.Applications.DatabaseResource.Databases.DatabaseControl GAMUSDatabaseControl;
         private System.Windows.Forms.CheckBox EnableIntlCheckBox;
         private System.Windows.Forms.CheckBox EnableUSCheckBox;
         private Elvizo.IXNEDEX.Controls.CheckBox VeriMoveDataBlockCheckBox;
@@ -1482,81 +1405,6 @@ namespace Elvizo.IXNEDEX.PlugIn.GAV.GlobalAddressValidation
         private System.Windows.Forms.CheckBox removeAccentMarksCheckBox;
         private System.Windows.Forms.CheckBox amasCheckBox;
         #endregion Controls
-
-        /// <summary>
-        /// Populate the countries available in the countryList.
-        /// </summary>
-        private void InitializeCountries()
-        {
-            bool isDBSpecified = false;
-            // Starts with "AUS" as a seed. A real database with a readable GAMCountryInfo replaces
-            // it with that table's Alpha3Code values. Otherwise "NZL" and "USA" are added, giving
-            // { "AUS", "NZL", "USA" }. A real database whose query returns null keeps the seed and
-            // ends as { "AUS", "USA" }.
-            this.countryList = new List<string>() { "AUS" };
-            string dbName = DATASET;
-            // When the selected database is the GAV dataset, the lookup item's table name is used
-            // as the database name instead.
-            if (this.GAVDatabaseControl.SelectedDatabase != null && this.GAVDatabaseControl.SelectedDatabase.Name == dbName)
-            {
-                dbName = ((DatabaseLookupItem)this.GAVDatabaseControl.SelectedLookupItem).TableName;
-            }
-            if (this.GAVDatabaseControl.SelectedDatabase != null)
-            {
-
-                // CreateDatabase is attempted only with a connection string that passes
-                // validation. IsRealDataBase then decides whether the query runs.
-                if (Database.IsValidConnectionString(((DatabaseLookupItem)this.GAVDatabaseControl.SelectedLookupItem).DatabaseConnectionString, ((DatabaseLookupItem)this.GAVDatabaseControl.SelectedLookupItem).DatabaseProvider.Trim()))
-                {
-                    DataTable countryTable;
-                    Database dbobj = Database.CreateDatabase(((DatabaseLookupItem)this.GAVDatabaseControl.SelectedLookupItem).DatabaseConnectionString, ((DatabaseLookupItem)this.GAVDatabaseControl.SelectedLookupItem).DatabaseProvider.Trim(), dbName);
-                    if (dbobj.IsRealDataBase)
-                    {
-                        isDBSpecified = true;
-                        DBSpecified = true;
-                        // The control must carry the resolved name, connection string and provider
-                        // before ExecuteSql runs. The constructor's later GAMCountryInfo query
-                        // uses the control as configured here.
-                        this.GAVDatabaseControl.DatabaseName = dbName;
-                        this.GAVDatabaseControl.ConnectionString = dbobj.ConnectionString;
-                        this.GAVDatabaseControl.Provider = dbobj.Provider;
-                        countryTable = this.GAVDatabaseControl.ExecuteSql(@"select * from GAMCountryInfo");
-                        if (countryTable != null)
-                        {
-                            List<string> tempList = new List<string>();
-                            for (int i = 0; i < countryTable.Rows.Count; i++)
-                            {
-                                tempList.Add(countryTable.Rows[i]["Alpha3Code"].ToString());
-                            }
-                            // Remove drops only the first "USA", so the single "USA" added below
-                            // is not repeated. Rows { "FRA", "USA", "DEU" } end as { "DEU", "FRA",
-                            // "USA" } after the add and sort. A second "USA" row would stay in the
-                            // list and appear twice.
-                            tempList.Remove("USA");
-                            this.countryList.Clear();
-                            this.countryList.AddRange(tempList);
-                        }
-                    }
-                }
-            }
-            // This is the local flag, which hides the field of the same name. "NZL" is added only
-            // when this method found no real database.
-            if (!isDBSpecified)
-            {
-                this.countryList.Add("NZL");
-            }
-            // "USA" is appended on every path, so the list is never empty.
-            this.countryList.Add("USA");
-            // Sorting must happen before binding. SetDefaultCountry selects by index into
-            // countryList, and that index is right only while the combo box items are in the same
-            // order as the list.
-            this.countryList.Sort();
-
-            // Binds the list object itself. Changing countryList later without rebinding puts the
-            // combo box out of step with the indexes SetDefaultCountry uses.
-            this.defaultCountryComboBox.DataSource = this.countryList;
-            this.defaultCountryComboBox.Refresh();
-        }
 
         /// <summary>
         /// Update control's Datatable
@@ -1634,44 +1482,6 @@ namespace Elvizo.IXNEDEX.PlugIn.GAV.GlobalAddressValidation
 
         #region Helper Methods
         /// <summary>
-        /// Sets the Default Country This is the country that will be processed of the 
-        /// country is not specified in the country column of the input file.
-        /// </summary>
-        /// <param name="value">A 3 digit acronym for the country.</param>
-        private void SetDefaultCountry(string value)
-        {
-            // While loading, the value takes effect only if it matches a list entry. Otherwise it
-            // is written as free text.
-            if (this.loading)
-            {
-                if (!string.IsNullOrEmpty(value))
-                {
-                    for (int i = 0; i < this.countryList.Count; i++)
-                    {
-                        // Entries are trimmed and both sides upper-cased, so "usa" selects "USA".
-                        // The value itself is not trimmed, so " USA" matches nothing. The first
-                        // match wins, and no match leaves the current selection unchanged.
-                        if (this.countryList[i].Trim().ToUpper() == value.ToUpper())
-                        {
-                            // This index is valid only because the combo box is bound to
-                            // countryList in the same order.
-                            this.defaultCountryComboBox.SelectedIndex = i;
-                            break;
-                        }
-                    }
-                }
-            }
-            else
-            {
-                // user updating.
-                this.defaultCountryComboBox.Text = value;
-                // Text and Value are both set, so readers of either see the same string. The value
-                // is not checked against countryList.
-                this.defaultCountryComboBox.Value = value;
-            }
-        }
-
-        /// <summary>
         /// Formats just the record output type (RO) field.  Because it was not correct to update the table, and have the jobs fail
         /// this function will only update exported file.
         /// </summary>
@@ -1687,42 +1497,6 @@ namespace Elvizo.IXNEDEX.PlugIn.GAV.GlobalAddressValidation
             // "USAAlignment", a single space stays, and three spaces leave one. A null outputType
             // throws.
             return outputType.Replace(SPACES, string.Empty);
-        }
-
-        #region Enable and disable controls
-        /// <summary>
-        /// Sets the DPV enabled.
-        /// </summary>
-        /// <param name="enable">If set to <c>true</c> [enable].</param>
-        private void SetDPVEnabled(bool enable)
-        {
-            // Only Enabled changes here. A disabled sub-option keeps its checked value, and its
-            // getter still reports that value.
-            this.CMRACheckBox.Enabled = enable;
-            this.PBSACheckBox.Enabled = enable;
-            this.NoStatCheckBox.Enabled = enable;
-            this.TieBreakCheckBox.Enabled = enable;
-            this.VacantCheckBox.Enabled = enable;
-            this.DoorNotAccessibleCheckBox.Enabled = enable;
-            this.ThrowbackCheckBox.Enabled = enable;
-            this.NoSecureLocationCheckBox.Enabled = enable;
-            this.NonDeliveryDaysCheckBox.Enabled = enable;
-            this.dpvDropCheckBox.Enabled = enable;
-        }
-        #endregion Enable and disable controls
-
-        /// <summary>
-        /// Called when [content changed].
-        /// </summary>
-        protected virtual void OnContentChanged() 
-        {
-            // Does nothing when no handler is attached. The sender is this control and the
-            // arguments are always EventArgs.Empty.
-            if (ContentChangedEvent != null)
-            {
-                ContentChangedEvent(this, EventArgs.Empty);
-            }
-            
         }
         #endregion Helper Methods
     }

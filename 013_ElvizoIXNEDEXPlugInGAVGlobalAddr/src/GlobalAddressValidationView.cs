@@ -9,7 +9,7 @@ namespace Elvizo.IXNEDEX.PlugIn.GAV.GlobalAddressValidation
 	internal class GlobalAddressValidationView : BaseOptionView, IValidate
     {
 		#region Overrides
-		private GlobalAddressValidationControl control = null;
+		private GlobalAddressValidationControl control = new GlobalAddressValidationControl();
         private GlobalAddressValidationModel model = null;
         public override Control Control
 		{

@@ -479,7 +479,7 @@ namespace Infragistics.Win.UltraWinGrid
             set
             {
                 Fill();
-                for (int i = 0; i < Rows.Count; i++) if (Equals(Member(Rows[i], ValueMember), value)) { SelectedIndex = i; return; }
+                for (int i = 0; i < Rows.Count; i++) if (Equals(Member(Rows[i], ValueMember), value is Enum ? value.ToString() : value)) { SelectedIndex = i; return; }
                 SelectedIndex = -1;
                 if (style != UltraComboStyle.DropDownList) base.Text = value == null ? "" : value.ToString();
             }
