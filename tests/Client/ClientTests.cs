@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Windows.Forms;
 using Client;
+using Elvizo.IXNEDEX.EnterpriseServer.PlugInSDK.Interfaces;
 using Elvizo.IXNEDEX.Managers.Authentication;
 using Elvizo.IXNEDEX.SAL;
 using Elvizo.IXNEDEX.SAL.DataTypes;
@@ -26,18 +27,27 @@ namespace Elvizo.IXNEDEX.Tests.Client
                 .Single(i => i.Text == text);
         }
 
-        [Fact]
-        public void StartOpensTheMainWindowWhoseRefreshDropsTheCaches()
+        /// <summary>
+        /// Starts the Client with a programmatic login against the stand-in.
+        /// </summary>
+        ClientApplication Start()
         {
             AuthenticationContext login = AuthenticationContext.GetInstance();
             login.Username = "admin";
             login.Password = "admin";
             login.Host = "127.0.0.1";
             login.Port = server.Port;
+            var application = new ClientApplication();
+            Assert.True(application.Start());
+            return application;
+        }
+
+        [Fact]
+        public void StartOpensTheMainWindowWhoseRefreshDropsTheCaches()
+        {
             try
             {
-                var application = new ClientApplication();
-                Assert.True(application.Start());
+                var application = Start();
                 using (var window = new MainWindow(application))
                 {
                     window.Show();
@@ -58,7 +68,53 @@ namespace Elvizo.IXNEDEX.Tests.Client
             }
             finally
             {
-                login.Username = null;
+                AuthenticationContext.GetInstance().Username = null;
+            }
+        }
+
+        // P2
+        [Fact]
+        public void StagesShowTheirOptionsSaveRevertAndReportValidation()
+        {
+            try
+            {
+                var application = Start();
+                using (var window = new MainWindow(application))
+                {
+                    window.Show();
+                    TreeNode folder = window.Palette.Nodes.Cast<TreeNode>().Single();
+                    Assert.Equal("Global Address Validation", folder.Text);
+                    Assert.Equal(new[] { "Global Address Validation", "Global Type-Ahead" }, folder.Nodes.Cast<TreeNode>().Select(n => n.Text));
+
+                    window.Palette.SelectedNode = folder.Nodes[0];
+                    var validation = (StageView)window.ShowViewControl.CurrentView;
+                    Assert.True(validation.Control.Visible);
+                    var accents = (CheckBox)validation.Control.Controls.Find("removeAccentMarksCheckBox", true).Single();
+                    accents.Checked = true;
+                    Assert.True(validation.Dirty);
+                    Command(window, "&Save").PerformClick();
+                    Assert.Equal("Y", ((IStageOptions)validation.Model).Options["RemoveAccentMarks"]);
+                    Assert.Equal("GAV_World", ((IStageOptions)validation.Model).Options["Database.GAV"]);
+                    accents.Checked = false;
+                    Command(window, "&Revert").PerformClick();
+                    Assert.True(accents.Checked);
+                    Assert.Contains(validation.Model is IDynamicMetadata ? ((IDynamicMetadata)validation.Model).GetOutputMetadata(0).Cast<IField>() : null,
+                        f => f.Name == "PostalCode");
+
+                    window.Palette.SelectedNode = folder.Nodes[1];
+                    string report = null;
+                    Dialogs.Answer("MessageBoxForm", form =>
+                    {
+                        report = Dialogs.Find(form, "textEditor").Text;
+                        Dialogs.Click(form, "OK");
+                    }, () => { Command(window, "&Save").PerformClick(); return 0; });
+                    Assert.Contains("No default country is selected.", report);
+                    window.Close();
+                }
+            }
+            finally
+            {
+                AuthenticationContext.GetInstance().Username = null;
             }
         }
     }
