@@ -66,7 +66,7 @@ namespace Elvizo.IXNEDEX.Controls
                     if (resourcePath.EndsWith(".xshd"))
                     {
                         using (Stream inStream = a.GetManifestResourceStream(resourcePath))
-                        using (Stream outStream = new FileStream(directory + @"\" + resourcePath, FileMode.Create))
+                        using (Stream outStream = new FileStream(Path.Combine(directory, resourcePath), FileMode.Create))
                         {
                             byte[] buffer = new Byte[32768];
                             Int32 readBytes;
