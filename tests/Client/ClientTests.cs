@@ -72,7 +72,7 @@ namespace Elvizo.IXNEDEX.Tests.Client
             }
         }
 
-        // P2
+        // P2 and 008.1: the stage host drives the plug-ins' models, views and localizers.
         [Fact]
         public void StagesShowTheirOptionsSaveRevertAndReportValidation()
         {
@@ -89,6 +89,10 @@ namespace Elvizo.IXNEDEX.Tests.Client
                     window.Palette.SelectedNode = folder.Nodes[0];
                     var validation = (StageView)window.ShowViewControl.CurrentView;
                     Assert.True(validation.Control.Visible);
+                    validation.IsReadOnly = true;
+                    Assert.False(validation.Control.Enabled);
+                    validation.IsReadOnly = false;
+                    Assert.True(validation.Control.Enabled);
                     var accents = (CheckBox)validation.Control.Controls.Find("removeAccentMarksCheckBox", true).Single();
                     accents.Checked = true;
                     Assert.True(validation.Dirty);
