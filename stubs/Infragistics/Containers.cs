@@ -105,7 +105,8 @@ namespace Infragistics.Win.UltraWinTree
     {
         Override over;
         public UltraTreeNode() : this(null, null) { }
-        public UltraTreeNode(string key) : this(key, null) { }
+        // A node made from a key alone shows the key as its text.
+        public UltraTreeNode(string key) : this(key, key) { }
         public UltraTreeNode(string key, string text)
         {
             Name = key; Text = text;

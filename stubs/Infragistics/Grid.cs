@@ -440,6 +440,7 @@ namespace Infragistics.Win.UltraWinGrid
         object dataSource, lastValue;
         UltraComboStyle style;
         bool filling;
+        UltraGridRow shown;
         public UltraCombo() { DisplayLayout = new UltraGridLayout(this, new ControlUIElementBase(this)); }
         public UltraGridLayout DisplayLayout { get; private set; }
         public RowsCollection Rows { get { return DisplayLayout.Rows; } }
@@ -510,7 +511,8 @@ namespace Infragistics.Win.UltraWinGrid
             finally { filling = false; }
         }
 
-        void IGridOwner.ViewChanged(UltraGridRow row) { Fill(); }
+        // The selected row stays selected when the rows are sorted.
+        void IGridOwner.ViewChanged(UltraGridRow row) { Fill(); int i = Rows.List.IndexOf(shown); if (i >= 0 && i != SelectedIndex) SelectedIndex = i; }
         void IGridOwner.SelectionChanged() { }
         void IGridOwner.RowInitialized(UltraGridRow row) { }
         UltraGridRow IGridOwner.ActiveRow { get { return SelectedRow; } set { SelectedIndex = value == null ? -1 : value.Index; } }
@@ -519,7 +521,7 @@ namespace Infragistics.Win.UltraWinGrid
         void IGridOwner.DeactivateCell(UltraGridCell cell) { }
         void IGridOwner.RowsDeleted() { }
 
-        protected override void OnSelectedIndexChanged(EventArgs e) { base.OnSelectedIndexChanged(e); CheckValue(); }
+        protected override void OnSelectedIndexChanged(EventArgs e) { if (!filling) shown = SelectedRow; base.OnSelectedIndexChanged(e); CheckValue(); }
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); CheckValue(); }
         void CheckValue()
         {

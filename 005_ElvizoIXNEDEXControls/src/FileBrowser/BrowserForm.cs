@@ -211,7 +211,7 @@ namespace Elvizo.IXNEDEX.Controls.FileBrowser
             // 
             // imageList1
             // 
-            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            if (resources.GetObject("imageList1.ImageStream") is System.Windows.Forms.ImageListStreamer stream1) this.imageList1.ImageStream = stream1; else for (int i = 0; i < 5; i++) this.imageList1.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "");
             this.imageList1.Images.SetKeyName(1, "");

@@ -110,7 +110,7 @@ namespace Elvizo.IXNEDEX.Controls.FileBrowser
 			{
 				string ds = drive.Trim();
 				// strip off the back slashes, so that only the drive letter remains
-				if (ds.EndsWith("/") || ds.EndsWith("\\"))
+				if (ds.Length > 1 && (ds.EndsWith("/") || ds.EndsWith("\\")))
 					ds = ds.Substring(0, ds.Length-1);
                 
 				dataSources.Add(ds);
@@ -240,7 +240,7 @@ namespace Elvizo.IXNEDEX.Controls.FileBrowser
 			{
 				string driveName = drive.Trim();
 				// strip off the back slashes, so that only the drive letter remains
-				if (driveName.EndsWith("/") || driveName.EndsWith("\\"))
+				if (driveName.Length > 1 && (driveName.EndsWith("/") || driveName.EndsWith("\\")))
 					driveName = driveName.Substring(0, driveName.Length-1);
 
                 BrowserDataItem dataItem = new BrowserDataItem();

@@ -1,5 +1,3 @@
-using Elvizo.IXNEDEX.ServerClient.Service;
-using Elvizo.IXNEDEX.ServerBase.Internal.ESFileService;
 using System;
 using System.Collections;
 using System.Collections.Generic;

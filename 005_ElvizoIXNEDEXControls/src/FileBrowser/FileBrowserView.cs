@@ -56,6 +56,14 @@ namespace Elvizo.IXNEDEX.Controls.FileBrowser
 		private StringCollection IOServers;
 		private BrowserColumn[] columnNames;
 
+		public FileBrowserView()
+		{
+			browserForm = new BrowserForm();
+			browserForm.OntreeView2AfterSelect += new AfterNodeSelectEventHandler(this.browserForm_OntreeView2AfterSelect);
+			browserForm.OnOpenButtonClicked += new System.EventHandler(this.browserForm_OnOpenButtonClicked);
+			browserForm.OnCancelButtonClicked += new System.EventHandler(this.browserForm_OnCancelButtonClicked);
+		}
+
 		public void SetBrowserData(IBrowserData data)
 		{
 			browserData = data; 

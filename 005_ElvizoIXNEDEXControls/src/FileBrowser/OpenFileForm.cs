@@ -15,6 +15,7 @@ using log4net;
 using System.Linq;
 using UltraTreeNode = Infragistics.Win.UltraWinTree.UltraTreeNode;
 using UltraGridRow = Infragistics.Win.UltraWinGrid.UltraGridRow;
+using FileServerConnection = Elvizo.IXNEDEX.EnterpriseServer.PlugInSDK.Services.FileServerConnection;
 
 namespace Elvizo.IXNEDEX.Controls.FileBrowser
 {
@@ -147,7 +148,7 @@ namespace Elvizo.IXNEDEX.Controls.FileBrowser
             PlacesBar.ItemCheckStateChanged -= new Infragistics.Win.UltraWinExplorerBar.ItemCheckStateChangedEventHandler(PlacesBar_ItemCheckStateChanged);
 
             // Clear everything out so that we can reinit it in RedrawPlace
-            dataItemsListView.Clear();
+            if (disposing) dataItemsListView.Clear();
 
             base.Dispose(disposing);
         }
@@ -518,7 +519,7 @@ namespace Elvizo.IXNEDEX.Controls.FileBrowser
             // 
             // imageList1
             // 
-            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            if (resources.GetObject("imageList1.ImageStream") is System.Windows.Forms.ImageListStreamer stream1) this.imageList1.ImageStream = stream1; else for (int i = 0; i < 6; i++) this.imageList1.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "");
             this.imageList1.Images.SetKeyName(1, "");
@@ -729,7 +730,7 @@ namespace Elvizo.IXNEDEX.Controls.FileBrowser
             // 
             // imageList2
             // 
-            this.imageList2.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList2.ImageStream")));
+            if (resources.GetObject("imageList2.ImageStream") is System.Windows.Forms.ImageListStreamer stream2) this.imageList2.ImageStream = stream2; else for (int i = 0; i < 2; i++) this.imageList2.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.imageList2.TransparentColor = System.Drawing.Color.White;
             this.imageList2.Images.SetKeyName(0, "");
             this.imageList2.Images.SetKeyName(1, "");
@@ -1265,7 +1266,7 @@ namespace Elvizo.IXNEDEX.Controls.FileBrowser
                 {
                     BrowserDataItem bdi = new BrowserDataItem
                     {
-                        Name = new System.Data.SqlTypes.SqlString(dataSource),
+                        Name = new StringDataItem { Value = dataSource },
                         IsDirectory = false,
                         Type = IsCurrentPlaceMount ? BrowserDataItem.itemType.Mount : BrowserDataItem.itemType.DataSource
                     };
@@ -2002,7 +2003,7 @@ namespace Elvizo.IXNEDEX.Controls.FileBrowser
 
         private void dataItemsListView_ItemActivate(object sender, System.EventArgs e)
         {
-            if (_IsRedrawing)
+            if (_IsRedrawing || dataItemsListView.SelectedItems.Count == 0)
             {
                 return;
             }
