@@ -38,6 +38,10 @@ namespace Elvizo.IXNEDEX.Tests
             Theme theme = Theme.GetTheme();
             Assert.Equal(SystemColors.Control.ToArgb(), ((Color)theme.ControlProperty("Button", "BackColor")).ToArgb());
             Assert.Same(theme.ControlProperty("Default", "Font"), theme.ControlProperty("Button", "Font"));
+            string tests = typeof(ControlsTests).Assembly.Location, library = typeof(Theme).Assembly.Location;
+            var error = Assert.Throws<ThemeException>(() => Theme.LoadTheme(tests.Substring(0, tests.Length - 4), "Elvizo.IXNEDEX.Tests", "BadTheme"));
+            Assert.Equal("The theme has no Default category.", error.Message);
+            Theme.LoadTheme(library.Substring(0, library.Length - 4), "Elvizo.IXNEDEX.Controls", "DefaultTheme");
 
             var controls = new Control[]
             {

@@ -27,6 +27,8 @@ namespace Elvizo.IXNEDEX.Tests
             Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
             Assert.Equal("12.34", BigDecimal.Parse("12.345").ToString("F2"));
             Assert.Equal(new BigDecimal(1500, 0), BigDecimal.Parse("1.5E3"));
+            Assert.Equal(12.5m, (decimal)BigDecimal.Parse("1.25E1"));
+            Assert.Equal(12.5m, (decimal)BigDecimal.Parse(12.5.ToString("E")));
             Assert.Equal("-0.5", BigDecimal.Parse("-0.5").ToString(CultureInfo.InvariantCulture));
             BigDecimal ignored;
             Assert.False(BigDecimal.TryParse("abc", out ignored));

@@ -122,7 +122,7 @@ namespace Elvizo.IXNEDEX.Tests
         {
             using (var editor = new GroovyTextEditor(true))
             {
-                editor.InputFields = new List<IField> { Field("Price") };
+                editor.InputFields = new List<IField> { Field("Price"), Field("city") };
                 editor.OutputFields = new List<IField> { Field("Paid") };
                 TextArea area = Area(editor);
 
@@ -141,6 +141,10 @@ namespace Elvizo.IXNEDEX.Tests
                 editor.Text = "";
                 Type(area, "Pai\t");
                 Assert.Equal("Paid", editor.Text);
+
+                Type(area, " c");
+                Assert.Contains("city", Offered());
+                Type(area, "\x1b");
             }
         }
     }

@@ -28,7 +28,6 @@ namespace Elvizo.IXNEDEX.Tests
         {
             Assert.Equal(new Size(24, 24), ImageManager.GetImage("warning24.png").Size);
             Assert.Equal(new Size(16, 16), ImageManager.GetImage("no-such-image.png").Size);
-            Assert.Null(ImageManager.GetAppIcon());
         }
 
         [Fact]

@@ -156,9 +156,14 @@ namespace Elvizo.IXNEDEX.EnterpriseServer.PlugInSDK.Base
 			var numberString = splittedNumbers[0] + splittedNumbers[1];
 			string formattedString;
 
-			if (exponentVal > 0)
+			if (exponentVal >= splittedNumbers[1].Length)
 			{
 				formattedString = numberString + GetZeros(exponentVal - splittedNumbers[1].Length);
+			}
+			else if (exponentVal > 0)
+			{
+				// Fewer exponent places than fraction digits: the separator moves into the digits, "1.25E1" gives "12.5".
+				formattedString = numberString.Insert(splittedNumbers[0].Length + exponentVal, decimalseporator.ToString());
 			}
 			else
 			{

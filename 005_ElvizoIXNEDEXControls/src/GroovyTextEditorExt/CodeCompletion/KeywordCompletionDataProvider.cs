@@ -189,7 +189,7 @@ namespace Elvizo.IXNEDEX.Controls.GroovyTextEditorExt.CodeCompletion
         }
 
         /// <summary>
-        /// Each field becomes an entry keyed by its first character, with its name as text,
+        /// Each field becomes an entry keyed by its first character in upper case, with its name as text,
         /// description and template; a field named "Amount" is offered when 'a' or 'A' is typed.
         /// </summary>
         private void LoadFields(IEnumerable<IField> fields, KeywordCommandType fieldType)
@@ -201,7 +201,7 @@ namespace Elvizo.IXNEDEX.Controls.GroovyTextEditorExt.CodeCompletion
             {
                 keywordList.Add(
                     new KeywordCommand(field.Name, fieldType,
-                                       Convert.ToChar(field.Name.Substring(0, 1)), field.Name,
+                                       char.ToUpper(field.Name[0]), field.Name,
                                        field.Name));
             }
         }
