@@ -138,9 +138,11 @@ namespace Client
             return menu;
         }
 
-        private static ToolStripMenuItem Item(string text, Keys keys, EventHandler click)
+        private ToolStripMenuItem Item(string text, Keys keys, EventHandler click)
         {
-            return new ToolStripMenuItem(text, null, click) { ShortcutKeys = keys };
+            // The click runs after the shortcut's key handling has returned: a server call inside Mono's
+            // menu key handling would hold its lock while the session-expired dialog waits for keys.
+            return new ToolStripMenuItem(text, null, (sender, e) => BeginInvoke(click, sender, e)) { ShortcutKeys = keys };
         }
     }
 }

@@ -21,10 +21,12 @@ namespace Elvizo.IXNEDEX.Tests.Client
             this.server = server;
         }
 
-        static ToolStripMenuItem Command(MainWindow window, string text)
+        /// <summary>Clicks a menu command; the window runs its click once the message loop turns.</summary>
+        static void Command(MainWindow window, string text)
         {
-            return window.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripMenuItem>())
-                .Single(i => i.Text == text);
+            window.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripMenuItem>())
+                .Single(i => i.Text == text).PerformClick();
+            Application.DoEvents();
         }
 
         /// <summary>
@@ -58,7 +60,7 @@ namespace Elvizo.IXNEDEX.Tests.Client
                     application.InMemoryCache.Insert("key", "value");
                     Assert.Same(cached, folders.GetRootFolders());
 
-                    Command(window, "Re&fresh").PerformClick();
+                    Command(window, "Re&fresh");
 
                     Folder added = folders.GetRootFolders().Cast<Folder>().Single(f => f.label == "Added elsewhere");
                     Assert.Equal(0, application.InMemoryCache.Count);
@@ -96,11 +98,11 @@ namespace Elvizo.IXNEDEX.Tests.Client
                     var accents = (CheckBox)validation.Control.Controls.Find("removeAccentMarksCheckBox", true).Single();
                     accents.Checked = true;
                     Assert.True(validation.Dirty);
-                    Command(window, "&Save").PerformClick();
+                    Command(window, "&Save");
                     Assert.Equal("Y", ((IStageOptions)validation.Model).Options["RemoveAccentMarks"]);
                     Assert.Equal("GAV_World", ((IStageOptions)validation.Model).Options["Database.GAV"]);
                     accents.Checked = false;
-                    Command(window, "&Revert").PerformClick();
+                    Command(window, "&Revert");
                     Assert.True(accents.Checked);
                     Assert.Contains(validation.Model is IDynamicMetadata ? ((IDynamicMetadata)validation.Model).GetOutputMetadata(0).Cast<IField>() : null,
                         f => f.Name == "PostalCode");
@@ -111,7 +113,7 @@ namespace Elvizo.IXNEDEX.Tests.Client
                     {
                         report = Dialogs.Find(form, "textEditor").Text;
                         Dialogs.Click(form, "OK");
-                    }, () => { Command(window, "&Save").PerformClick(); return 0; });
+                    }, () => { Command(window, "&Save"); return 0; });
                     Assert.Contains("No default country is selected.", report);
                     window.Close();
                 }

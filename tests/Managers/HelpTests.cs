@@ -25,16 +25,17 @@ namespace Elvizo.IXNEDEX.Tests.Managers
         public void HelpOpensTheAddressBuiltFromTheControlsTopicAndTheServerVersion()
         {
             server.Login();
-            // Process.Start opens the address; here the address is a program that leaves a mark when it runs.
+            // The address goes to the desktop's opener; here a recording xdg-open comes first on the path.
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "HelpUrlSetting.txt"), folder + "/help-{0}-{1}-{2}\n\n");
-            string program = Path.Combine(folder, "help-Connecting_to_a_Server.html-12.0.1-none");
-            File.WriteAllText(program, "#!/bin/sh\ntouch \"$0.opened\"\n");
-            Process.Start("chmod", "+x " + program).WaitForExit();
+            File.WriteAllText(Path.Combine(folder, "HelpUrlSetting.txt"), "http://localhost:" + server.Port + "/help/{0}?version={1}&culture={2}\n\n");
+            string opener = Path.Combine(folder, "xdg-open"), opened = Path.Combine(folder, "opened");
+            File.WriteAllText(opener, "#!/bin/sh\necho \"$1\" > \"$0.tmp\" && mv \"$0.tmp\" " + opened + "\n");
+            Process.Start("chmod", "+x " + opener).WaitForExit();
 
-            string previous = Environment.CurrentDirectory;
+            string previous = Environment.CurrentDirectory, path = Environment.GetEnvironmentVariable("PATH");
             Environment.CurrentDirectory = folder;
+            Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
             try
             {
                 Assert.True(new HelpManager(new AssemblyCache()).ShowHelp(new ConnectionPanel()));
@@ -42,10 +43,11 @@ namespace Elvizo.IXNEDEX.Tests.Managers
             finally
             {
                 Environment.CurrentDirectory = previous;
+                Environment.SetEnvironmentVariable("PATH", path);
             }
-            for (int i = 0; i < 100 && !File.Exists(program + ".opened"); i++)
+            for (int i = 0; i < 100 && !File.Exists(opened); i++)
                 Thread.Sleep(50);
-            Assert.True(File.Exists(program + ".opened"));
+            Assert.Equal("http://localhost:" + server.Port + "/help/Connecting_to_a_Server.html?version=12.0.1&culture=none", File.ReadAllText(opened).Trim());
             Directory.Delete(folder, true);
         }
 

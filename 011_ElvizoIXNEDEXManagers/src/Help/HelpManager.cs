@@ -382,7 +382,15 @@ namespace Elvizo.IXNEDEX.Managers.Help
             try
             {
                 // Relies on the shell to open the URL with the default browser.
-                Process.Start(url);
+                try
+                {
+                    Process.Start(url);
+                }
+                catch (Win32Exception) when (Environment.OSVersion.Platform == PlatformID.Unix)
+                {
+                    // Mono does not hand a URL to the desktop; xdg-open opens it in the browser.
+                    Process.Start("xdg-open", url);
+                }
             }
             catch (Win32Exception ex)
             {
