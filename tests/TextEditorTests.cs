@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Elvizo.IXNEDEX.Controls;
 using Elvizo.IXNEDEX.Controls.SQLTextEditorExt;
@@ -26,6 +27,13 @@ namespace Elvizo.IXNEDEX.Tests
         {
             foreach (char ch in keys)
                 area.TypeChar(ch);
+        }
+
+        /// <summary>Presses a key as the message loop hands it to the focused text area.</summary>
+        static void Press(TextArea area, Keys keys)
+        {
+            var message = Message.Create(area.Handle, 0x100, (IntPtr)(keys & Keys.KeyCode), IntPtr.Zero);
+            typeof(TextBox).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(area, new object[] { message, keys });
         }
 
         /// <summary>The open completion window's entries, or null when none is open.</summary>
@@ -135,11 +143,12 @@ namespace Elvizo.IXNEDEX.Tests
                 Assert.Equal("println()", editor.Text);
                 Assert.Equal(8, area.Caret.Offset);
 
-                ((EnhancedTextEditor)editor.Controls[0]).Undo();
+                Press(area, Keys.Control | Keys.Z);
                 Assert.Equal("Pri", editor.Text);
 
                 editor.Text = "";
-                Type(area, "Pai\t");
+                Type(area, "Pai");
+                Press(area, Keys.Tab);
                 Assert.Equal("Paid", editor.Text);
 
                 Type(area, " c");

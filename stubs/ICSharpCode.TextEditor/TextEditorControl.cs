@@ -115,11 +115,14 @@ namespace ICSharpCode.TextEditor
             AcceptsReturn = true;
             AcceptsTab = true;
             ScrollBars = ScrollBars.Both;
+            HideSelection = false;
             EditorControl = editor;
             Document = new DefaultDocument(this);
             Caret = new Caret(this);
             SelectionManager = new SelectionManager(this);
             ClipboardHandler = new ClipboardHandler(this);
+            // Mono's own text-box menu would hide the editor's ContextMenuStrip and undo past the document.
+            ContextMenu = null;
         }
 
         /// <summary>Raised for each typed char before it is typed.</summary>
@@ -208,6 +211,11 @@ namespace ICSharpCode.TextEditor
             if (keyData == (Keys.Control | Keys.Z))
             {
                 Document.UndoStack.Undo();
+                return true;
+            }
+            // Mono types a Tab without a key press; the key hook (an open completion window) gets it first.
+            if (keyData == Keys.Tab && RaiseKeyHook('\t'))
+            {
                 return true;
             }
             return base.ProcessCmdKey(ref msg, keyData);
