@@ -100,6 +100,13 @@ namespace Elvizo.IXNEDEX.Tests
             ((DateEditor)Dialogs.Find(control, "dateEditor")).Value = null;
             Assert.False(control.IsValid);
             Assert.Equal("The value must be a valid date", Error(control, "dateEditor"));
+
+            control.LoadData(new Condition { ExpressionField = "F_date", ExpressionOperator = "eq", ExpressionValue = "2023-11-30" });
+            Assert.True(control.IsValid);
+            control.LoadData(new Condition { ExpressionField = "", ExpressionOperator = "", ExpressionValue = "" });
+            Assert.False(control.IsValid);
+            Assert.Null(((ComboEditor)Dialogs.Find(control, "fieldComboBox")).Value);
+            Assert.Equal("", control.SaveData().ExpressionValue);
         }
 
         [Fact]

@@ -231,7 +231,7 @@ namespace Infragistics.Win.UltraWinEditors
         public override string Text
         {
             get { return base.Text; }
-            set { int i = value == null ? -1 : FindStringExact(value); if (i >= 0) SelectedIndex = i; else base.Text = value; }
+            set { int i = value == null ? -1 : FindStringExact(value); if (i >= 0) SelectedIndex = i; else { SelectedIndex = -1; base.Text = value; } }
         }
         public new object DataSource
         {
