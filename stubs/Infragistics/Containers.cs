@@ -83,8 +83,15 @@ namespace Infragistics.Win.UltraWinTree
 
     public class Override
     {
+        EmbeddableEditorBase editor;
+        internal UltraTreeNode Node;
         public ShowExpansionIndicator ShowExpansionIndicator { get; set; }
-        public EmbeddableEditorBase Editor { get; set; }
+        // A tree draws its nodes itself once one of them has an editor.
+        public EmbeddableEditorBase Editor
+        {
+            get { return editor; }
+            set { editor = value; if (value != null && Node != null && Node.TreeView != null) Node.TreeView.DrawMode = TreeViewDrawMode.OwnerDrawText; }
+        }
         public int NodeSpacingBefore { get; set; }
         public int NodeSpacingAfter { get; set; }
     }
@@ -104,6 +111,8 @@ namespace Infragistics.Win.UltraWinTree
     public class UltraTreeNode : TreeNode
     {
         Override over;
+        internal EmbeddableUIElementBase Element;
+        internal EmbeddableEditorBase Editor { get { return over == null ? null : over.Editor; } }
         public UltraTreeNode() : this(null, null) { }
         // A node made from a key alone shows the key as its text.
         public UltraTreeNode(string key) : this(key, key) { }
@@ -121,7 +130,7 @@ namespace Infragistics.Win.UltraWinTree
         // Node texts from the root, joined by a backslash; works for detached nodes too.
         public new string FullPath { get { return Parent == null ? Text : ((UltraTreeNode)Parent).FullPath + "\\" + Text; } }
         public ArrayList LeftImages { get; private set; }
-        public Override Override { get { return over ?? (over = new Override()); } set { over = value; } }
+        public Override Override { get { return over ?? (over = new Override { Node = this }); } set { over = value; } }
         public string ForceApplyResources { get; set; }
     }
 
@@ -204,6 +213,25 @@ namespace Infragistics.Win.UltraWinTree
         {
             base.OnAfterSelect(e);
             if (AfterSelect != null) AfterSelect(this, new SelectEventArgs(new SelectedNodesCollection(e.Node)));
+        }
+        // A node with an editor shows the editor's element, at the size the editor asks, in place of its text;
+        // rows grow to the tallest such element.
+        protected override void OnDrawNode(DrawTreeNodeEventArgs e)
+        {
+            var node = e.Node as UltraTreeNode;
+            EmbeddableEditorBase editor = node == null ? null : node.Editor;
+            // Mono paints no selection behind an owner-drawn node's highlight-coloured text.
+            if (editor == null && e.Node.IsSelected && Focused) e.Graphics.FillRectangle(SystemBrushes.Highlight, e.Bounds);
+            e.DrawDefault = editor == null;
+            if (editor != null)
+            {
+                Size size = editor.SizeOf(node);
+                if (size.Height > ItemHeight) { ItemHeight = size.Height; return; }
+                node.Element = editor.GetEmbeddableElement(new ControlUIElementBase(this), editor.Owner, node, false, false, true, false, node.Element);
+                node.Element.Rect = new Rectangle(e.Bounds.Location, size);
+                node.Element.Draw(e.Graphics);
+            }
+            base.OnDrawNode(e);
         }
     }
 }

@@ -111,6 +111,15 @@ namespace Infragistics.Win
         protected virtual void DrawForeground(ref UIElementDrawParams drawParams) { }
         protected virtual void DrawBorders(ref UIElementDrawParams drawParams) { }
         public virtual void Dispose() { }
+        // Lays out and paints the element: its borders, its foreground, then each child.
+        internal void Draw(Graphics graphics)
+        {
+            PositionChildElements();
+            var drawParams = new UIElementDrawParams(this, graphics);
+            DrawBorders(ref drawParams);
+            DrawForeground(ref drawParams);
+            foreach (UIElement c in ChildElements) c.Draw(graphics);
+        }
     }
 
     public class TextUIElement : UIElement
@@ -119,6 +128,12 @@ namespace Infragistics.Win
         public string Text { get; set; }
         public HAlign TextHAlign { get; set; }
         public VAlign TextVAlign { get; set; }
+        // Drawn left-aligned and vertically centred in the control's font and colour.
+        protected override void DrawForeground(ref UIElementDrawParams drawParams)
+        {
+            Control c = Control;
+            if (c != null) TextRenderer.DrawText(drawParams.Graphics, Text, c.Font, rectValue, c.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+        }
     }
 
     public class CheckBoxUIElement : UIElement
@@ -137,7 +152,7 @@ namespace Infragistics.Win
         public UIElement LastElementEntered { get; internal set; }
     }
 
-    // Embeddable editors and owners: kept for the project's own editors; the stand-in never renders them.
+    // Embeddable editors and owners: kept for the project's own editors; only the tree renders them, on its nodes.
     public abstract class EmbeddableEditorOwnerBase
     {
         public virtual bool DesignMode { get { return false; } }
@@ -201,6 +216,7 @@ namespace Infragistics.Win
         public virtual bool Focus() { return false; }
         public virtual EmbeddableUIElementBase GetEmbeddableElement(UIElement parent, EmbeddableEditorOwnerBase owner, object ownerContext, bool includeEditElements, bool reserveSpaceForEditElements, bool drawOuterBorders, bool isToolTip, EmbeddableUIElementBase previousElement) { return null; }
         protected virtual Size GetSize(ref EditorSizeInfo sizeInfo) { return Size.Empty; }
+        internal Size SizeOf(object ownerContext) { var info = new EditorSizeInfo { Owner = Owner, OwnerContext = ownerContext }; return GetSize(ref info); }
         public virtual bool IsInputKey(Keys keyData) { return false; }
         public virtual EmbeddableEditorBase Clone(EmbeddableEditorOwnerBase owner) { return (EmbeddableEditorBase)MemberwiseClone(); }
         public virtual Type GetEmbeddableElementType() { return typeof(EmbeddableUIElementBase); }
