@@ -168,7 +168,8 @@ namespace Infragistics.Win.UltraWinEditors
         protected override void OnEnter(EventArgs e) { base.OnEnter(e); if (AfterEnterEditMode != null) AfterEnterEditMode(this, e); }
         protected override void OnLeave(EventArgs e) { base.OnLeave(e); if (AfterExitEditMode != null) AfterExitEditMode(this, e); }
 
-        // A small button at the right; a drop-down button shows its Control under the editor or hides it again.
+        // A small button at the right; a drop-down button shows its Control on the form under the editor, outside the
+        // editor's container like a drop-down, or hides it again.
         internal void AddButton(EditorButtonBase button)
         {
             var b = new System.Windows.Forms.Button { Dock = DockStyle.Right, Width = 18, Text = "\u25BE", Cursor = Cursors.Default, TabStop = false };
@@ -186,6 +187,8 @@ namespace Infragistics.Win.UltraWinEditors
                 var e = new BeforeEditorButtonDropDownEventArgs(button);
                 if (BeforeEditorButtonDropDown != null) BeforeEditorButtonDropDown(this, e);
                 if (e.Cancel || c.Visible) return;
+                Control top = TopLevelControl;
+                if (top != null && c.Parent != top) top.Controls.Add(c);
                 if (c.Parent != null && Parent != null) c.Location = c.Parent.PointToClient(Parent.PointToScreen(new Point(Left, Bottom)));
                 c.Visible = true;
                 c.BringToFront();
