@@ -244,7 +244,7 @@ namespace Elvizo.IXNEDEX.Tests
             Assert.Equal('*', new PasswordEditor().PasswordChar);
 
             var table = new DataTable();
-            table.Columns.Add("Amount", typeof(object));
+            table.Columns.Add("Amount", typeof(BigDecimal));
             table.Rows.Add(BigDecimal.Parse("1234.5"));
             var grid = new UltraGrid { DataSource = table };
             UltraGridColumn column = grid.DisplayLayout.Bands[0].Columns["Amount"];
@@ -253,6 +253,23 @@ namespace Elvizo.IXNEDEX.Tests
             var filter = ((EmbeddableEditorBase)column.Editor).DataFilter;
             Assert.Equal(BigDecimal.Parse("7.25"), filter.Convert(new EditorDataFilterConvertArgs(ConversionDirection.DisplayToEditor, "7.25")));
             Assert.Equal(new BigDecimal().ToString(), filter.Convert(new EditorDataFilterConvertArgs(ConversionDirection.DisplayToEditor, "abc")).ToString());
+
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                using (var form = new Form())
+                {
+                    form.Controls.Add(grid);
+                    form.Show();
+                    grid.CurrentCell = grid[0, 0];
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = "987,65";
+                    grid.EndEdit();
+                }
+            }
+            finally { CultureInfo.CurrentCulture = culture; }
+            Assert.Equal(BigDecimal.Parse("987.65", CultureInfo.InvariantCulture), table.Rows[0]["Amount"]);
         }
     }
 }

@@ -376,16 +376,20 @@ namespace Infragistics.Win.UltraWinGrid
         }
         protected override void OnUserDeletedRow(DataGridViewRowEventArgs e) { base.OnUserDeletedRow(e); ((IGridOwner)this).RowsDeleted(); }
 
-        // A committed edit goes to the list item, through the column editor's data filter when there is one.
-        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        // A committed edit goes to the list item when the edit ends: the editor's text through the column editor's data filter
+        // when there is one, parsed back by the editor when the column does not hold text.
+        protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
         {
-            base.OnCellValueChanged(e);
-            if (syncing || e.RowIndex < 0 || e.ColumnIndex < 0 || base.Rows[e.RowIndex].IsNewRow || e.RowIndex >= Rows.Count) return;
+            base.OnCellValidating(e);
+            if (e.Cancel || syncing || !IsCurrentCellInEditMode || e.RowIndex < 0 || e.RowIndex >= Rows.Count || ViewColumn(e.ColumnIndex) == null) return;
             var cell = Rows[e.RowIndex].Cells[e.ColumnIndex];
-            object v = base.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+            object v = e.FormattedValue;
             var editor = cell.Column.Editor;
             if (editor != null && editor.DataFilter != null)
-                v = editor.Convert(ConversionDirection.EditorToOwner, editor.Convert(ConversionDirection.DisplayToEditor, v == null ? "" : v.ToString()));
+            {
+                v = editor.Convert(ConversionDirection.EditorToOwner, v == null ? "" : v.ToString());
+                if (v is string && !cell.Column.DataType.IsAssignableFrom(typeof(string))) v = editor.Convert(ConversionDirection.DisplayToEditor, v);
+            }
             fromView = true;
             try { cell.Value = v; }
             catch (Exception) { }
