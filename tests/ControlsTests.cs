@@ -156,12 +156,16 @@ namespace Elvizo.IXNEDEX.Tests
                 control.Initialize("Stage", "<settings/>", new List<IField> { new Field("Street", "string") },
                     new List<IField> { new Field("Street", "string") });
                 var input = (UltraGrid)control.Controls.Find("inputUltraGrid", true).Single();
-                ((DataTable)input.DataSource).Rows.Add("main st");
+                control.MaxInputRows = 1;
+                foreach (string street in new[] { "main st", "second st" })
+                {
+                    input.CurrentCell = input[0, input.RowCount - 1];
+                    if (input.BeginEdit(true)) { input.EditingControl.Text = street; input.EndEdit(); }
+                }
                 control.OverrideInputPortCount = 1;
-                input.ActiveRow = input.Rows[0];
                 ((System.Windows.Forms.Button)control.Controls.Find("previewButton", true).Single()).PerformClick();
 
-                Assert.Equal("main st", sent.Single().Rows[0]["Street"]);
+                Assert.Equal(new object[] { "main st" }, sent.Single().Rows.Cast<DataRow>().Select(r => r["Street"]));
                 var results = (UltraGrid)control.Controls.Find("resultsUltraGrid", true).Single();
                 Assert.Equal("MAIN ST", results.Rows[0].Cells["Street"].Value);
                 Assert.True(results.DisplayLayout.Bands[0].Columns["Internal"].Hidden);

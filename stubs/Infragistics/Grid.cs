@@ -332,7 +332,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         UltraGridColumn ViewColumn(int index) { var cols = DisplayLayout.Band.Columns; return index >= 0 && index < cols.Count ? cols[index] : null; }
 
-        // Starting to type in the add-row asks BeforeRowInsert, then adds a list item with the columns' default values.
+        // Starting to type in the add-row asks BeforeRowInsert first.
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
         {
             base.OnCellBeginEdit(e);
@@ -342,11 +342,11 @@ namespace Infragistics.Win.UltraWinGrid
             e.Cancel = args.Cancel;
         }
 
-        protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+        // A committed edit in the add-row adds one list item with the columns' default values; its row becomes the active row.
+        UltraGridRow AddRow()
         {
-            base.OnUserAddedRow(e);
             var list = DisplayLayout.List as IBindingList;
-            if (list == null) return;
+            if (list == null) return null;
             UltraGridRow row = null;
             fromView = true;
             try
@@ -362,7 +362,10 @@ namespace Infragistics.Win.UltraWinGrid
                 row = Rows.Count > 0 ? Rows[Rows.Count - 1] : null;
             }
             finally { fromView = false; }
-            if (row != null && AfterRowInsert != null) AfterRowInsert(this, new RowEventArgs(row));
+            if (row == null) return null;
+            if (AfterRowInsert != null) AfterRowInsert(this, new RowEventArgs(row));
+            ActiveRow = row;
+            return row;
         }
 
         protected override void OnUserDeletingRow(DataGridViewRowCancelEventArgs e)
@@ -376,12 +379,14 @@ namespace Infragistics.Win.UltraWinGrid
         }
         protected override void OnUserDeletedRow(DataGridViewRowEventArgs e) { base.OnUserDeletedRow(e); ((IGridOwner)this).RowsDeleted(); }
 
-        // A committed edit goes to the list item when the edit ends: the editor's text through the column editor's data filter
-        // when there is one, parsed back by the editor when the column does not hold text.
+        // A committed edit goes to the list item (a new one for the add-row) when the edit ends: the editor's text through the
+        // column editor's data filter when there is one, parsed back by the editor when the column does not hold text.
         protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
         {
             base.OnCellValidating(e);
-            if (e.Cancel || syncing || !IsCurrentCellInEditMode || e.RowIndex < 0 || e.RowIndex >= Rows.Count || ViewColumn(e.ColumnIndex) == null) return;
+            if (e.Cancel || syncing || !IsCurrentCellInEditMode || e.RowIndex < 0 || e.RowIndex > Rows.Count || ViewColumn(e.ColumnIndex) == null) return;
+            bool added = e.RowIndex == Rows.Count;
+            if (added && AddRow() == null) return;
             var cell = Rows[e.RowIndex].Cells[e.ColumnIndex];
             object v = e.FormattedValue;
             var editor = cell.Column.Editor;
@@ -394,6 +399,7 @@ namespace Infragistics.Win.UltraWinGrid
             try { cell.Value = v; }
             catch (Exception) { }
             finally { fromView = false; }
+            if (added) ((IGridOwner)this).ViewChanged(cell.Row);
             if (CellChange != null) CellChange(this, new CellEventArgs(cell));
         }
 
