@@ -190,6 +190,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             if (c.Style == ColumnStyle.DropDownList && c.ValueList is ValueList) return typeof(DataGridViewComboBoxColumn);
             if (c.Style == ColumnStyle.CheckBox || c.DataType == typeof(bool)) return typeof(DataGridViewCheckBoxColumn);
+            if (typeof(Image).IsAssignableFrom(c.DataType)) return typeof(DataGridViewImageColumn);
             return typeof(DataGridViewTextBoxColumn);
         }
 
@@ -226,6 +227,7 @@ namespace Infragistics.Win.UltraWinGrid
                     if (v is DataGridViewTextBoxColumn) v.ValueType = c.Editor == null && typeof(IConvertible).IsAssignableFrom(c.DataType) ? c.DataType : typeof(object);
                     v.Visible = !c.Hidden;
                     v.Width = Math.Max(c.Width, 5);
+                    if (layout.AutoFitStyle == AutoFitStyle.ResizeAllColumns) v.FillWeight = v.Width;
                     v.ReadOnly = c.CellActivation != Activation.AllowEdit || v is DataGridViewCheckBoxColumn || (c.Descriptor != null && c.Descriptor.IsReadOnly);
                     v.HeaderCell.SortGlyphDirection = c.SortIndicator == SortIndicator.Ascending ? SortOrder.Ascending : c.SortIndicator == SortIndicator.Descending ? SortOrder.Descending : SortOrder.None;
                 }
@@ -426,10 +428,15 @@ namespace Infragistics.Win.UltraWinGrid
 
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; }
 
-        // The draw filter may draw after a cell.
+        // An image cell without an image draws no image; the draw filter may draw after a cell.
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
         {
             base.OnCellPainting(e);
+            if (!e.Handled && e.Value == null && e.RowIndex >= 0 && e.ColumnIndex >= 0 && base.Columns[e.ColumnIndex] is DataGridViewImageColumn)
+            {
+                e.Paint(e.ClipBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
+                e.Handled = true;
+            }
             if (DrawFilter == null || e.Handled || e.RowIndex < 0 || e.ColumnIndex < 0 || e.RowIndex >= Rows.Count || e.ColumnIndex >= DisplayLayout.Band.Columns.Count) return;
             var cell = Rows[e.RowIndex].Cells[e.ColumnIndex];
             var element = cell.Element ?? (cell.Element = new CellUIElement(((GridUIElement)DisplayLayout.UIElement).RowElement(cell.Row), cell));
