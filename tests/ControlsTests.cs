@@ -123,7 +123,9 @@ namespace Elvizo.IXNEDEX.Tests
                 var grid = preview.Controls.OfType<UltraGrid>().Single();
                 Rectangle cell = grid.GetCellDisplayRectangle(1, 0, false);
                 Point point = new Point(cell.X + 5, cell.Y + 5);
+                Click(grid, point);
                 Click(grid, point, true);
+                Assert.True(grid[1, 0].Selected);
 
                 var column = Assert.IsType<PreviewDelimitedColumn>(selected.Column);
                 Assert.Equal(2, column.Position);

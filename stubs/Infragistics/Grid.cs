@@ -54,7 +54,7 @@ namespace Infragistics.Win.UltraWinGrid
     public class UltraGrid : DataGridView, IGridOwner
     {
         UltraGridRow activeRow;
-        UltraGridCell activeCell;
+        UltraGridCell activeCell, deactivated;
         object dataSource;
         bool pendingLayout, syncing, fromView, viewDirty;
         TextBox hookedBox;
@@ -120,9 +120,10 @@ namespace Infragistics.Win.UltraWinGrid
             if (e.Cancel) return;
             if (cell.Row != activeRow && !OnActiveRowChange(cell.Row, true)) return;
             activeCell = cell;
+            deactivated = null;
             if (AfterCellActivate != null) AfterCellActivate(this, EventArgs.Empty);
         }
-        void IGridOwner.DeactivateCell(UltraGridCell cell) { if (activeCell == cell) activeCell = null; }
+        void IGridOwner.DeactivateCell(UltraGridCell cell) { if (activeCell == cell) { activeCell = null; deactivated = cell; } }
 
         public void DeleteSelectedRows(bool displayPrompt) { DisplayLayout.Delete(Selected.Rows.List); }
 
@@ -258,6 +259,7 @@ namespace Infragistics.Win.UltraWinGrid
                 ClearSelection();
                 foreach (UltraGridRow r in Selected.Rows) { int i = r.Index; if (i >= 0 && i < base.Rows.Count) base.Rows[i].Selected = true; }
                 foreach (UltraGridCell c in Selected.Cells) { int i = c.Row.Index; if (i >= 0 && i < base.Rows.Count && c.Column.Index < base.Columns.Count) base.Rows[i].Cells[c.Column.Index].Selected = true; }
+                foreach (ColumnHeader h in Selected.Columns) { int c = h.Column.Index; if (c >= 0 && c < base.Columns.Count) foreach (DataGridViewRow r in base.Rows) r.Cells[c].Selected = true; }
             }
             catch (InvalidOperationException) { }
             finally { syncing = false; }
@@ -265,7 +267,8 @@ namespace Infragistics.Win.UltraWinGrid
 
         static bool Single(SelectType t) { return t == SelectType.Single || t == SelectType.SingleAutoDrag; }
 
-        // A click on a cell activates it and selects its row or the cell as the override allows.
+        // A click on a cell activates it and selects its row or the cell as the override allows (the second press of a
+        // double-click is no new click).
         void ClickCell(UltraGridCell cell)
         {
             ((IGridOwner)this).ActivateCell(cell);
@@ -300,7 +303,7 @@ namespace Infragistics.Win.UltraWinGrid
             SetLastElement(element);
             if (e.Button != MouseButtons.Left || element == null) return;
             var cell = element.GetContext(typeof(UltraGridCell)) as UltraGridCell;
-            if (cell != null) { ClickCell(cell); return; }
+            if (cell != null) { if (e.Clicks == 1) ClickCell(cell); else ShowSelection(); return; }
             var header = element as HeaderUIElement;
             if (header != null) { ClickHeader(header.Header.ColumnOf); return; }
             var row = element as RowUIElement;
@@ -334,10 +337,11 @@ namespace Infragistics.Win.UltraWinGrid
 
         UltraGridColumn ViewColumn(int index) { var cols = DisplayLayout.Band.Columns; return index >= 0 && index < cols.Count ? cols[index] : null; }
 
-        // Starting to type in the add-row asks BeforeRowInsert first.
+        // A cell the caller deactivated is not edited; starting to type in the add-row asks BeforeRowInsert first.
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
         {
             base.OnCellBeginEdit(e);
+            if (deactivated != null && deactivated.Row.Index == e.RowIndex && deactivated.Column.Index == e.ColumnIndex) e.Cancel = true;
             if (e.Cancel || syncing || e.RowIndex < 0 || !base.Rows[e.RowIndex].IsNewRow) return;
             var args = new BeforeRowInsertEventArgs();
             if (BeforeRowInsert != null) BeforeRowInsert(this, args);
