@@ -54,7 +54,7 @@ namespace Infragistics.Win.UltraWinGrid
     public class UltraGrid : DataGridView, IGridOwner
     {
         UltraGridRow activeRow;
-        UltraGridCell activeCell;
+        UltraGridCell activeCell, deactivated;
         object dataSource;
         bool pendingLayout, syncing, fromView, viewDirty;
         TextBox hookedBox;
@@ -120,9 +120,10 @@ namespace Infragistics.Win.UltraWinGrid
             if (e.Cancel) return;
             if (cell.Row != activeRow && !OnActiveRowChange(cell.Row, true)) return;
             activeCell = cell;
+            deactivated = null;
             if (AfterCellActivate != null) AfterCellActivate(this, EventArgs.Empty);
         }
-        void IGridOwner.DeactivateCell(UltraGridCell cell) { if (activeCell == cell) activeCell = null; }
+        void IGridOwner.DeactivateCell(UltraGridCell cell) { if (activeCell == cell) { activeCell = null; deactivated = cell; } }
 
         public void DeleteSelectedRows(bool displayPrompt) { DisplayLayout.Delete(Selected.Rows.List); }
 
@@ -190,6 +191,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             if (c.Style == ColumnStyle.DropDownList && c.ValueList is ValueList) return typeof(DataGridViewComboBoxColumn);
             if (c.Style == ColumnStyle.CheckBox || c.DataType == typeof(bool)) return typeof(DataGridViewCheckBoxColumn);
+            if (typeof(Image).IsAssignableFrom(c.DataType)) return typeof(DataGridViewImageColumn);
             return typeof(DataGridViewTextBoxColumn);
         }
 
@@ -226,6 +228,7 @@ namespace Infragistics.Win.UltraWinGrid
                     if (v is DataGridViewTextBoxColumn) v.ValueType = c.Editor == null && typeof(IConvertible).IsAssignableFrom(c.DataType) ? c.DataType : typeof(object);
                     v.Visible = !c.Hidden;
                     v.Width = Math.Max(c.Width, 5);
+                    if (layout.AutoFitStyle == AutoFitStyle.ResizeAllColumns) v.FillWeight = v.Width;
                     v.ReadOnly = c.CellActivation != Activation.AllowEdit || v is DataGridViewCheckBoxColumn || (c.Descriptor != null && c.Descriptor.IsReadOnly);
                     v.HeaderCell.SortGlyphDirection = c.SortIndicator == SortIndicator.Ascending ? SortOrder.Ascending : c.SortIndicator == SortIndicator.Descending ? SortOrder.Descending : SortOrder.None;
                 }
@@ -256,6 +259,7 @@ namespace Infragistics.Win.UltraWinGrid
                 ClearSelection();
                 foreach (UltraGridRow r in Selected.Rows) { int i = r.Index; if (i >= 0 && i < base.Rows.Count) base.Rows[i].Selected = true; }
                 foreach (UltraGridCell c in Selected.Cells) { int i = c.Row.Index; if (i >= 0 && i < base.Rows.Count && c.Column.Index < base.Columns.Count) base.Rows[i].Cells[c.Column.Index].Selected = true; }
+                foreach (ColumnHeader h in Selected.Columns) { int c = h.Column.Index; if (c >= 0 && c < base.Columns.Count) foreach (DataGridViewRow r in base.Rows) r.Cells[c].Selected = true; }
             }
             catch (InvalidOperationException) { }
             finally { syncing = false; }
@@ -263,7 +267,8 @@ namespace Infragistics.Win.UltraWinGrid
 
         static bool Single(SelectType t) { return t == SelectType.Single || t == SelectType.SingleAutoDrag; }
 
-        // A click on a cell activates it and selects its row or the cell as the override allows.
+        // A click on a cell activates it and selects its row or the cell as the override allows (the second press of a
+        // double-click is no new click).
         void ClickCell(UltraGridCell cell)
         {
             ((IGridOwner)this).ActivateCell(cell);
@@ -298,7 +303,7 @@ namespace Infragistics.Win.UltraWinGrid
             SetLastElement(element);
             if (e.Button != MouseButtons.Left || element == null) return;
             var cell = element.GetContext(typeof(UltraGridCell)) as UltraGridCell;
-            if (cell != null) { ClickCell(cell); return; }
+            if (cell != null) { if (e.Clicks == 1) ClickCell(cell); else ShowSelection(); return; }
             var header = element as HeaderUIElement;
             if (header != null) { ClickHeader(header.Header.ColumnOf); return; }
             var row = element as RowUIElement;
@@ -332,21 +337,22 @@ namespace Infragistics.Win.UltraWinGrid
 
         UltraGridColumn ViewColumn(int index) { var cols = DisplayLayout.Band.Columns; return index >= 0 && index < cols.Count ? cols[index] : null; }
 
-        // Starting to type in the add-row asks BeforeRowInsert, then adds a list item with the columns' default values.
+        // A cell the caller deactivated is not edited; starting to type in the add-row asks BeforeRowInsert first.
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
         {
             base.OnCellBeginEdit(e);
+            if (deactivated != null && deactivated.Row.Index == e.RowIndex && deactivated.Column.Index == e.ColumnIndex) e.Cancel = true;
             if (e.Cancel || syncing || e.RowIndex < 0 || !base.Rows[e.RowIndex].IsNewRow) return;
             var args = new BeforeRowInsertEventArgs();
             if (BeforeRowInsert != null) BeforeRowInsert(this, args);
             e.Cancel = args.Cancel;
         }
 
-        protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+        // A committed edit in the add-row adds one list item with the columns' default values; its row becomes the active row.
+        UltraGridRow AddRow()
         {
-            base.OnUserAddedRow(e);
             var list = DisplayLayout.List as IBindingList;
-            if (list == null) return;
+            if (list == null) return null;
             UltraGridRow row = null;
             fromView = true;
             try
@@ -362,7 +368,10 @@ namespace Infragistics.Win.UltraWinGrid
                 row = Rows.Count > 0 ? Rows[Rows.Count - 1] : null;
             }
             finally { fromView = false; }
-            if (row != null && AfterRowInsert != null) AfterRowInsert(this, new RowEventArgs(row));
+            if (row == null) return null;
+            if (AfterRowInsert != null) AfterRowInsert(this, new RowEventArgs(row));
+            ActiveRow = row;
+            return row;
         }
 
         protected override void OnUserDeletingRow(DataGridViewRowCancelEventArgs e)
@@ -376,20 +385,27 @@ namespace Infragistics.Win.UltraWinGrid
         }
         protected override void OnUserDeletedRow(DataGridViewRowEventArgs e) { base.OnUserDeletedRow(e); ((IGridOwner)this).RowsDeleted(); }
 
-        // A committed edit goes to the list item, through the column editor's data filter when there is one.
-        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        // A committed edit goes to the list item (a new one for the add-row) when the edit ends: the editor's text through the
+        // column editor's data filter when there is one, parsed back by the editor when the column does not hold text.
+        protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
         {
-            base.OnCellValueChanged(e);
-            if (syncing || e.RowIndex < 0 || e.ColumnIndex < 0 || base.Rows[e.RowIndex].IsNewRow || e.RowIndex >= Rows.Count) return;
+            base.OnCellValidating(e);
+            if (e.Cancel || syncing || !IsCurrentCellInEditMode || e.RowIndex < 0 || e.RowIndex > Rows.Count || ViewColumn(e.ColumnIndex) == null) return;
+            bool added = e.RowIndex == Rows.Count;
+            if (added && AddRow() == null) return;
             var cell = Rows[e.RowIndex].Cells[e.ColumnIndex];
-            object v = base.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+            object v = e.FormattedValue;
             var editor = cell.Column.Editor;
             if (editor != null && editor.DataFilter != null)
-                v = editor.Convert(ConversionDirection.EditorToOwner, editor.Convert(ConversionDirection.DisplayToEditor, v == null ? "" : v.ToString()));
+            {
+                v = editor.Convert(ConversionDirection.EditorToOwner, v == null ? "" : v.ToString());
+                if (v is string && !cell.Column.DataType.IsAssignableFrom(typeof(string))) v = editor.Convert(ConversionDirection.DisplayToEditor, v);
+            }
             fromView = true;
             try { cell.Value = v; }
             catch (Exception) { }
             finally { fromView = false; }
+            if (added) ((IGridOwner)this).ViewChanged(cell.Row);
             if (CellChange != null) CellChange(this, new CellEventArgs(cell));
         }
 
@@ -416,10 +432,15 @@ namespace Infragistics.Win.UltraWinGrid
 
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; }
 
-        // The draw filter may draw after a cell.
+        // An image cell without an image draws no image; the draw filter may draw after a cell.
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
         {
             base.OnCellPainting(e);
+            if (!e.Handled && e.Value == null && e.RowIndex >= 0 && e.ColumnIndex >= 0 && base.Columns[e.ColumnIndex] is DataGridViewImageColumn)
+            {
+                e.Paint(e.ClipBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
+                e.Handled = true;
+            }
             if (DrawFilter == null || e.Handled || e.RowIndex < 0 || e.ColumnIndex < 0 || e.RowIndex >= Rows.Count || e.ColumnIndex >= DisplayLayout.Band.Columns.Count) return;
             var cell = Rows[e.RowIndex].Cells[e.ColumnIndex];
             var element = cell.Element ?? (cell.Element = new CellUIElement(((GridUIElement)DisplayLayout.UIElement).RowElement(cell.Row), cell));
