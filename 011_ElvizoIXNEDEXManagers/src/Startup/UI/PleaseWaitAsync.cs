@@ -107,7 +107,15 @@ namespace Elvizo.IXNEDEX.Managers.Startup.UI
 
 			PleaseWaitDialog dlg = new PleaseWaitDialog();
 			// Blocks this thread until the timer handler closes the form.
-			dlg.ShowDialog(parentWindow);
+			try
+			{
+				dlg.ShowDialog(parentWindow);
+			}
+			catch (ThreadInterruptedException)
+			{
+				// Mono's message loop waits interruptibly, so the interrupt can end the loop itself.
+				dlg.Dispose();
+			}
 		}
 		#endregion
 	}
