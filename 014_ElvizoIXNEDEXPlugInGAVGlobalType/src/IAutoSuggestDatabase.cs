@@ -82,7 +82,7 @@ namespace Elvizo.IXNEDEX.PlugIn.GAV.GlobalTypeAhead
         {
             // Property order matters: the NumDictionary and countrycode setters write into the
             // clone's property store, while Keys, Types and SearchOrder are plain fields.
-            var clone = new IAutoSuggestDatabase { Name = this.Name, Path = Path, Keys = Keys, Types = Types, SearchOrder = SearchOrder, NumDictionary = NumDictionary, countrycode = countrycode };
+            var clone = new IAutoSuggestDatabase { Name = this.Name, Path = Path, MaxActive = MaxActive, Keys = Keys, Types = Types, SearchOrder = SearchOrder, NumDictionary = NumDictionary, countrycode = countrycode };
             return clone;
         }
         #endregion Public Methods

@@ -77,6 +77,7 @@ namespace Common.Applications.DatabaseResource.Databases
             return new Database
                    {
                        Name = Name,
+                       MaxActive = MaxActive,
                        Path = Path,
                        Properties = Properties.ToDictionary(property => property.Key, property => property.Value)
                    };
