@@ -52,9 +52,10 @@ namespace Elvizo.IXNEDEX.Utilities.I18N.Scanners
 					{
 						localizableFields.Add(new ControlField(field, control));
 						Control subControl = field.GetValue(control) as Control;
-						// A null child field throws here, aborting the scan; cyclic references
+						// Null child fields are skipped; cyclic references
 						// would not terminate.
-						Scan(subControl);
+						if (subControl != null)
+							Scan(subControl);
 					}
 				}
 			}
