@@ -30,6 +30,10 @@ namespace Elvizo.IXNEDEX.Controls.BindableListView
             get { return dataSourceObj; }
             set
             {
+                if (dataSourceObj is INotifyCollectionChanged)
+                {
+                    ((INotifyCollectionChanged)dataSourceObj).CollectionChanged -= new NotifyCollectionChangedEventHandler(ObservableCollectionChanged);
+                }
                 dataSourceObj = value;
                 // Every assignment rebinds, even when the same object is assigned again.
                 BindControl();
@@ -74,7 +78,7 @@ namespace Elvizo.IXNEDEX.Controls.BindableListView
         private void ObservableCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
             BeginUpdate();
-            // Only Add and Remove are applied here. Any other action leaves the items as they are.
+            // Add, Remove, Replace and Reset are applied here. Any other action leaves the items as they are.
             if (e.Action == NotifyCollectionChangedAction.Add)
             {
                 AddItems(e.NewItems);
@@ -82,6 +86,19 @@ namespace Elvizo.IXNEDEX.Controls.BindableListView
             else if (e.Action == NotifyCollectionChangedAction.Remove)
             {
                 DeleteItems(e.OldItems);
+            }
+            else if (e.Action == NotifyCollectionChangedAction.Replace)
+            {
+                DeleteItems(e.OldItems);
+                AddItems(e.NewItems);
+            }
+            else if (e.Action == NotifyCollectionChangedAction.Reset)
+            {
+                Items.Clear();
+                if (dataSourceObj is IList)
+                {
+                    AddItems(dataSourceObj as IList);
+                }
             }
             EndUpdate();
         }
