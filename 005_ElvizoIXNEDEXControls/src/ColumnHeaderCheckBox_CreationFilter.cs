@@ -94,17 +94,17 @@ namespace Elvizo.IXNEDEX.Controls
         {
             CheckBoxUIElement clicked = (CheckBoxUIElement)e.Element;
 
-            //Update Header check state
-            ColumnHeader hdr = ((HeaderUIElement)clicked.GetAncestor(typeof(HeaderUIElement)))
-                .GetContext(typeof(ColumnHeader)) as ColumnHeader;
-            // The Tag is the only place the state outlives a repaint. AfterCreateChildElements
-            // reads it back when it builds the header.
-            hdr.Tag = clicked.CheckState;
-
             //Get a reference to the rowCollection being displayed
             HeaderUIElement headerUIElement = (clicked.GetAncestor(typeof(HeaderUIElement)) as HeaderUIElement);
             if (headerUIElement != null)
             {
+                //Update Header check state
+                ColumnHeader hdr = ((UIElement)headerUIElement)
+                    .GetContext(typeof(ColumnHeader)) as ColumnHeader;
+                // The Tag is the only place the state outlives a repaint. AfterCreateChildElements
+                // reads it back when it builds the header.
+                hdr.Tag = clicked.CheckState;
+
                 RowsCollection rows = ((UIElement)headerUIElement).GetContext(typeof(RowsCollection)) as RowsCollection;
 
                 //If someone is listening, tell them
@@ -214,7 +214,8 @@ namespace Elvizo.IXNEDEX.Controls
         private void CellChange(object sender, CellEventArgs e)
         {
             //Make sure the check state is correct
-            e.Cell.Value = e.Cell.Text;
+            if (e.Cell.Column.DataType == typeof(bool))
+                e.Cell.Value = e.Cell.Text;
             RefreshHeadersCheckState();
         }
 
