@@ -60,6 +60,12 @@ namespace Elvizo.IXNEDEX.Controls
 			
 			if (this.columns != null)
 			{
+				if (this.characterWidth == 0)
+				{
+					Graphics mg = this.CreateGraphics();
+					this.characterWidth = MeasureCharacterRectangle(mg);
+					mg.Dispose();
+				}
 				foreach (Common.Applications.Dataflow.Preview.PreviewFixColumn pcol in this.columns)
 				{
 					// draw the border of the ruler
@@ -145,12 +151,14 @@ namespace Elvizo.IXNEDEX.Controls
 		protected override void OnSizeChanged(EventArgs e)
 		{
 			base.OnSizeChanged(e);
+			this.DrawColumns();
 			this.Invalidate();
 		}
 		protected override void OnPaint(PaintEventArgs pe)
 		{
 			base.OnPaint (pe);
 			DrawControl(pe.Graphics);
+			pe.Graphics.ResetTransform();
 			DrawBorder(pe.Graphics);
 		}
 		protected override void OnFontChanged(EventArgs e)
@@ -160,6 +168,7 @@ namespace Elvizo.IXNEDEX.Controls
 			Graphics g = this.CreateGraphics();
 			this.characterWidth = MeasureCharacterRectangle(g);
 			g.Dispose();
+			this.DrawColumns();
 			this.Invalidate();
 		}
 		[DefaultValue(typeof(Color),"ControlDarkDark"),
@@ -184,7 +193,7 @@ namespace Elvizo.IXNEDEX.Controls
 				Invalidate();
 			}
 		}
-		[DefaultValue(typeof(Border3DStyle),"Etched"),
+		[DefaultValue(typeof(Border3DStyle),"Flat"),
 		Description("The border style use the Windows.Forms.Border3DStyle type"),
 		Category("Appearance")]
 		public Border3DStyle BorderStyle 

@@ -314,7 +314,7 @@ namespace Elvizo.IXNEDEX.Controls
 		}
 
 		[
-		DefaultValue(typeof(System.Windows.Forms.Border3DStyle), "Etched"),
+		DefaultValue(typeof(System.Windows.Forms.Border3DStyle), "Flat"),
 		Description("The border style use the Windows.Forms.Border3DStyle type"),
 		Category("Appearance")
 		]

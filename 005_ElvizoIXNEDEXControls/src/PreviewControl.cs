@@ -69,7 +69,7 @@ namespace Elvizo.IXNEDEX.Controls
 
 		#region Public interface
 
-		[DefaultValue(typeof(Border3DStyle), "Etched")] 
+		[DefaultValue(typeof(Border3DStyle), "Sunken")] 
 		[Description("The border style use the Windows.Forms.Border3DStyle type")]
 		[Category("Appearance")]
 		public Border3DStyle BorderStyle
