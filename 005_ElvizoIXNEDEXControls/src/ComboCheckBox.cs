@@ -17,7 +17,7 @@ namespace Elvizo.IXNEDEX.Controls
         private List<ComboCheckBoxItem> items = new List<ComboCheckBoxItem>();
         /// <summary>
         /// Checked items in the order they were checked, which is the order the text box lists
-        /// them. Only checkedListBox_ItemCheck changes it.
+        /// them. Only checkedListBox_ItemCheck and LoadItems change it.
         /// </summary>
         private List<ComboCheckBoxItem> checkedItems = new List<ComboCheckBoxItem>();
 
@@ -195,6 +195,9 @@ namespace Elvizo.IXNEDEX.Controls
 
         private void LoadItems()
         {
+            checkedListBox.Items.Clear();
+            checkedItems.Clear();
+            SetText();
             foreach (ComboCheckBoxItem item in items)
             {
                 // Each row takes the item's text and its starting check state. The row index
