@@ -82,6 +82,20 @@ namespace Elvizo.IXNEDEX.Controls
             base.Dispose();
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                if (g != null)
+                {
+                    g.Dispose();
+                    g = null;
+                }
+                Items.ValueList.ListChanged -= new Infragistics.Win.ValueListChangedEventHandler(ValueList_ListChanged);
+            }
+            base.Dispose(disposing);
+        }
+
         #endregion
 
         #region UI
