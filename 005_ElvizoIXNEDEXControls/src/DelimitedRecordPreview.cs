@@ -479,7 +479,19 @@ namespace Elvizo.IXNEDEX.Controls
                 // Plain comma split with no quoting, so a quoted field containing a comma becomes
                 // two fields.
                 string[] fields = record.Split(new char[]{','});
-                this.ds.Rows.Add(fields);
+                try
+                {
+                    this.ds.Rows.Add(fields);
+                }
+                catch (Exception e)
+                {
+                    string exMessage = e.Message;
+                    if (exMessage.Contains("Specified cell values array contains more elements than the number of columns"))
+                    {
+                        exMessage = Properties.Resources.DataRowCellValuesExMessage;
+                    }
+                    this.ds.Rows.Add(new string[] { exMessage });
+                }
             }
         }
 
