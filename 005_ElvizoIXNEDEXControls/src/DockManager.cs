@@ -67,17 +67,17 @@ namespace Elvizo.IXNEDEX.Controls
         /// <param name="args"></param>
         protected override void OnBeforePaneButtonClick(CancelablePaneButtonEventArgs args)
         {
-            // Only the close button is checked; the ActivePane is taken as the pane being closed.
+            // Only the close button is checked; the pane whose button was clicked is the pane being closed.
             if (args.Button.Equals(PaneButton.Close))
             {
                 log.DebugFormat("Check close strategy for '{0}', '{1}'", 
-                    this.ActivePane.Key,
-                    this.ActivePane.Text
+                    args.Pane.Key,
+                    args.Pane.Text
                     );
                 
-                if (this.closeStrategies.ContainsKey(this.ActivePane.Key))
+                if (this.closeStrategies.ContainsKey(args.Pane.Key))
                 {
-                    IDockCloseStrategy strategy = this.closeStrategies[this.ActivePane.Key];
+                    IDockCloseStrategy strategy = this.closeStrategies[args.Pane.Key];
                     // A close is cancelled only when a registered strategy refuses; panes without
                     // one always close.
                     if (strategy != null && !strategy.CanClose())

@@ -494,8 +494,9 @@ namespace Infragistics.Win.UltraWinDock
 
     public class CancelablePaneButtonEventArgs : CancelEventArgs
     {
-        public CancelablePaneButtonEventArgs(PaneButton button) { Button = button; }
+        public CancelablePaneButtonEventArgs(PaneButton button, DockablePaneBase pane) { Button = button; Pane = pane; }
         public PaneButton Button { get; private set; }
+        public DockablePaneBase Pane { get; private set; }
     }
     public class DockablePaneBase : KeyedSubObjectBase { public string Text { get; set; } }
     public class DockAreaGroupSettings { public Infragistics.Win.UltraWinTabs.TabStyle TabStyle { get; set; } }
