@@ -275,6 +275,10 @@ namespace Elvizo.IXNEDEX.Controls
             }
 
             codeCompletionWindow = CodeCompletionWindow.ShowCompletionWindow(ParentForm, this, FileName, completionDataProvider, ch);
+            if (codeCompletionWindow == null)
+            {
+                return;
+            }
             // Closed clears the field through CloseCodeCompletionWindow, so
             // IsCodeCompletionWindowOpen becomes false once the window goes away.
             codeCompletionWindow.Closed += CloseCodeCompletionWindow;
