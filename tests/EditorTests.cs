@@ -64,7 +64,9 @@ namespace Elvizo.IXNEDEX.Tests
             var operators = new Dictionary<string, IExpressionOperator>
             {
                 { "eq", new Operator { Key = "eq", Label = "equals", HasValue = true, ValueTypes = types.ToList() } },
-                { "empty", new Operator { Key = "empty", Label = "is empty", HasValue = false, ValueTypes = types.ToList() } }
+                { "empty", new Operator { Key = "empty", Label = "is empty", HasValue = false, ValueTypes = types.ToList() } },
+                { "ne", new Operator { Key = "ne", Label = "differs from", HasValue = true, ValueTypes = types.ToList() } },
+                { "gt", new Operator { Key = "gt", Label = "greater than", HasValue = true, NumericStringsOnly = true, ValueTypes = types.ToList() } }
             };
             var enabled = new List<bool>();
             var control = new ExpressionControl();
@@ -85,6 +87,14 @@ namespace Elvizo.IXNEDEX.Tests
                 IExpression saved = control.SaveData();
                 Assert.Equal(new[] { "F_" + types[i], "eq", values[i] }, new[] { saved.ExpressionField, saved.ExpressionOperator, saved.ExpressionValue });
             }
+
+            control.LoadData(new Condition { ExpressionField = "F_string", ExpressionOperator = "eq", ExpressionValue = "True" });
+            control.LoadData(new Condition { ExpressionField = "F_boolean", ExpressionOperator = "eq", ExpressionValue = "True" });
+            Dialogs.Find(control, "booleanComboBox").Text = "False";
+            ((ComboEditor)Dialogs.Find(control, "operatorComboEditor")).Text = "differs from";
+            Assert.Equal("False", control.SaveData().ExpressionValue);
+            control.LoadData(new Condition { ExpressionField = "F_bigdecimal", ExpressionOperator = "gt", ExpressionValue = "12345678901234567890.123" });
+            Assert.Equal("12345678901234567890.123", control.SaveData().ExpressionValue);
 
             control.LoadData(new Condition { ExpressionField = "F_integer", ExpressionOperator = "eq", ExpressionValue = "42" });
             Dialogs.Find(control, "valueTextBox").Text = "4x2";

@@ -362,6 +362,7 @@ namespace Elvizo.IXNEDEX.Controls.ExpressionEditor
         private void SetupValueControl(IField field) {
             // Type names are matched exactly and in lower case. At most one flag is true, and any
             // other type uses the plain text box.
+            var wasBooleanValue = isBooleanValue;
             isBooleanValue = field != null && field.Type == "boolean";
             isDoubleValue = field != null && field.Type == "double";
             isBigDecimalValue = field != null && field.Type == "bigdecimal";
@@ -378,11 +379,11 @@ namespace Elvizo.IXNEDEX.Controls.ExpressionEditor
             if (isBooleanValue) {
                 booleanComboBox.Location = valueTextBox.Location;
                 // An empty boolean combo defaults to FalseString. Otherwise the text box content
-                // is carried over.
+                // is carried over when the previous field was not boolean.
                 if (string.IsNullOrEmpty(booleanComboBox.Text)) {
                     booleanComboBox.Text = ExpressionEditorResource.FalseString;
                 }
-                else {
+                else if (!wasBooleanValue) {
                     SetValue(valueTextBox.Text);
                 }
                 booleanComboBox.Visible = true;
@@ -446,7 +447,7 @@ namespace Elvizo.IXNEDEX.Controls.ExpressionEditor
                     // culture, and GetValue turns it back into "1.5".
                     valueTextBox.Text = Convert.ToSingle(value, CultureInfo.InvariantCulture).ToString();
                 }
-                else if (isDoubleValue || (expressionOperator != null && expressionOperator.NumericStringsOnly)) {
+                else if (isDoubleValue || (!isBigDecimalValue && expressionOperator != null && expressionOperator.NumericStringsOnly)) {
                     valueTextBox.Text = Convert.ToDouble(value, CultureInfo.InvariantCulture).ToString();
                 }
                 else if (isBigDecimalValue) {
@@ -511,7 +512,7 @@ namespace Elvizo.IXNEDEX.Controls.ExpressionEditor
                 // When the operator is NumericStringsOnly, this branch checks neither Enabled nor
                 // emptiness, so empty text comes back as "0".
                 if ((isDoubleValue && valueTextBox.Enabled && !string.IsNullOrEmpty(valueTextBox.Text)) ||
-                    (expressionOperator != null && expressionOperator.NumericStringsOnly)) {
+                    (!isBigDecimalValue && expressionOperator != null && expressionOperator.NumericStringsOnly)) {
                     double d;
                     double.TryParse(valueTextBox.Text, out d);
                     return d.ToString(CultureInfo.InvariantCulture);
