@@ -627,9 +627,8 @@ namespace Elvizo.IXNEDEX.Controls.FileBrowser
 				// continues trying to solve this way, no exception problems are provided
 				//at the GUI level
 				bool bvalid = false;
-				// Each failed attempt drops the last folder. The loop relies on GetDataItems
-				// eventually succeeding once enough folders are removed, and it does not check for
-				// an empty path.
+				// Each failed attempt drops the last folder. If even the root fails, the item
+				// list is left empty.
 				if(IsRootDirectory() != true)
 				{
 					while(bvalid == false)
@@ -646,9 +645,28 @@ namespace Elvizo.IXNEDEX.Controls.FileBrowser
 							//Exception means there is a mistake inside
 							//therefore try-it again with the parent folder
 							bvalid = false;
-							dataSourcePath.RemoveAt(dataSourcePath.Count - 1);
+							if(dataSourcePath.Count == 0)
+							{
+								dataItems = new BrowserDataItem[0];
+								bvalid = true;
+							}
+							else
+							{
+								dataSourcePath.RemoveAt(dataSourcePath.Count - 1);
+							}
 						}
 					}	
+				}
+				else
+				{
+					try
+					{
+						GetDataItems();
+					}
+					catch
+					{
+						dataItems = new BrowserDataItem[0];
+					}
 				}
 			
 		}
@@ -1065,7 +1083,7 @@ namespace Elvizo.IXNEDEX.Controls.FileBrowser
 			char[] c = wildcards.ToCharArray();
 			//Evaluates whether the name has any unique ancharacter such as ? & $ *
 			//goes over the array and evaluates until found it is not found at all
-			if(name.IndexOfAny(c) > -1)
+			if(name != null && name.IndexOfAny(c) > -1)
 			{
 				//Name as found, it is an expression
 				return true;
@@ -1112,7 +1130,11 @@ namespace Elvizo.IXNEDEX.Controls.FileBrowser
 						return false;
 					}
 					//Searching by data source - treeView2.Nodes looks for the data-source
-					if(browserForm.treeView2.Nodes.Exists(selectedDataSource.ToUpper()))
+					if(selectedDataSource == null)
+					{
+						//No data source given, keeps the default host node
+					}
+					else if(browserForm.treeView2.Nodes.Exists(selectedDataSource.ToUpper()))
 					{
 						selectedHostNode = browserForm.treeView2.Nodes[selectedDataSource.ToUpper()];
 					}
@@ -1154,9 +1176,10 @@ namespace Elvizo.IXNEDEX.Controls.FileBrowser
 					if(passedString.StartsWith(@"\\") || passedString.StartsWith("//"))
 					{
 						// For "\\srv\a\f.txt" the data source becomes "srv" and the rest becomes
-						// "\a\f.txt". With no separator after the server, location is -1 and
-						// Substring throws.
+						// "\a\f.txt". With no separator after the server, the whole rest is the
+						// data source.
 						location = passedString.IndexOfAny(new char[] {'\\', '/'}, 2);
+						if(location < 0) location = passedString.Length;
 						SelectedDataSource = passedString.Substring(2, location-2).ToLower();
 						passedString = passedString.Substring(location);
 
