@@ -675,8 +675,24 @@ namespace Elvizo.IXNEDEX.Controls.FileBrowser
 					catch
 					{
 						bValidPath = false;
+						if(IsRootDirectory())
+						{
+							dataItems = new BrowserDataItem[0];
+							break;
+						}
 						dataSourcePath.RemoveAt(dataSourcePath.Count - 1);
 					}
+				}
+			}
+			else
+			{
+				try
+				{
+					GetDataItems();
+				}
+				catch
+				{
+					dataItems = new BrowserDataItem[0];
 				}
 			}
 		}
