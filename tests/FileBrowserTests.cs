@@ -182,6 +182,7 @@ namespace Elvizo.IXNEDEX.Tests
 
             Assert.Equal("Specified file or folder was not found", message);
             Assert.Equal("Weekly", view.FileName);
+            Assert.Equal("2", view.FileID);
         }
     }
 }

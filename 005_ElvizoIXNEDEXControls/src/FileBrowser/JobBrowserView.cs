@@ -109,6 +109,7 @@ namespace Elvizo.IXNEDEX.Controls.FileBrowser
             browserForm.dataItemsGrid.Click += new EventHandler(dataItemsGrid_Click);
             browserForm.dataItemsGrid.CellDoubleClicked += new Grid.CellDoubleClickedEventHandler(dataItemsGrid_CellDoubleClicked);
             browserForm.dataItemsGrid.AfterSortChange += new BandEventHandler(dataItemsGrid_AfterSortChange);
+            browserForm.filenameTextBox.AfterEnterEditMode += new EventHandler(filenameTextBox_AfterEnterEditMode);
 
             // Must come after CreateColumns, since rows are filled by column name.
             LoadDataItems();
@@ -393,7 +394,8 @@ namespace Elvizo.IXNEDEX.Controls.FileBrowser
         private void browserForm_OnOpenButtonClicked(object sender, EventArgs e)
         {
             // With an empty name box the id comes from the last clicked or matched item (index 0
-            // by default); otherwise the typed name itself is stored as the job id.
+            // by default); otherwise the typed name is held until the chosen job's id replaces it
+            // below.
             if (browserForm.filenameTextBox.Text.Trim() == string.Empty)
             {
                 jobid = Convert.ToString(dataItems[cellIndex].Id);
@@ -419,6 +421,7 @@ namespace Elvizo.IXNEDEX.Controls.FileBrowser
                 }
             }
 
+            jobid = Convert.ToString(dataItems[cellIndex].Id);
             OpenFile();
         }
 
