@@ -110,6 +110,8 @@ namespace Elvizo.IXNEDEX.Tests
             Assert.Equal(new[] { "sub", "c.txt" }, seen[3]);
             Assert.Equal(new[] { "*.txt" }, seen[4]);
             Assert.Equal(Path.Combine(dir, "c.txt"), PathFormatter.FormatFullPath(place.CurrentLocationDescriptor, place.CurrentDataItemName));
+            place.CurrentDataItemName = Path.Combine(dir, "sub", "a.txt");
+            Assert.Equal(Path.Combine(dir, "sub", "a.txt"), PathFormatter.FormatFullPath(place.CurrentLocationDescriptor, place.CurrentDataItemName));
         }
 
         [Fact]

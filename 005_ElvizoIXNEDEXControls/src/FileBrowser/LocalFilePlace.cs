@@ -606,7 +606,11 @@ namespace Elvizo.IXNEDEX.Controls.FileBrowser
                     CurrentDataItemName = string.Empty;
                     CurrentLocationDescriptor.Drive = string.Empty;
                 }
+                else
+                    CurrentLocationDescriptor.Path = string.Join(PathSeparator, (string[])PathArray.ToArray(typeof(string)));
             }
+            else
+                CurrentLocationDescriptor.Path = string.Empty;
         }
 
         /// <summary>
