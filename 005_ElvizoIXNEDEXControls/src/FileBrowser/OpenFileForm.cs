@@ -966,7 +966,9 @@ namespace Elvizo.IXNEDEX.Controls.FileBrowser
                                 ld.ServerName = mach.ServerName;
                             }
                             dirNode.Tag = ld;
-                            if (dataSource == CurrentPlace.CurrentLocationDescriptor.Drive)
+                            if (dataSource == CurrentPlace.CurrentLocationDescriptor.Drive ||
+                                (IsCurrentPlaceMount && !string.IsNullOrEmpty(CurrentPlace.CurrentLocationDescriptor.Drive) &&
+                                 GetMountDirectory(dataSource).Path == CurrentPlace.CurrentLocationDescriptor.Drive))
                             {
                                 foundNode = dirNode;
                                 CurrentDataSourceNode = dirNode;
@@ -1866,10 +1868,10 @@ namespace Elvizo.IXNEDEX.Controls.FileBrowser
             if (OpenOrSaveMode == OpenOrSaveType.OpenMultiple)
             {
                 dataItemsListView.SelectedItems.Clear();
-                // Splits on quotes and spaces, so the text "\"a.txt\" \"b.txt\" " gives "",
-                // "a.txt", "", "", "b.txt", "", "". Empty pieces are dropped below, leaving {
-                // "a.txt", "b.txt" }. A single name that contains a space is split into two names.
-                string[] file = filenameTextBox.Text.Trim().Split(new char[] { '"', ' ' });
+                // Splits on quotes, so the text "\"a.txt\" \"b.txt\" " gives "", "a.txt", " ",
+                // "b.txt", "". Blank pieces are dropped below, leaving { "a.txt", "b.txt" }. A
+                // single name that contains a space stays whole.
+                string[] file = filenameTextBox.Text.Trim().Split(new char[] { '"' });
                 List<string> files = new List<string>();
                 foreach (string f in file)
                 {
