@@ -256,7 +256,7 @@ namespace Elvizo.IXNEDEX.Controls.FileBrowser
             // querying.
             remoteFileBrowser.MachineName = CurrentMachineName;
             _DataSources = remoteFileBrowser.GetDataSources();
-            return (DataSources);
+            return (_DataSources);
         }
 
         public StringCollection DataSources
