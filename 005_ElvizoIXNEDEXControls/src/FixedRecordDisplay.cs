@@ -143,6 +143,7 @@ namespace Elvizo.IXNEDEX.Controls
 			set 
 			{
                 this.recordSize = value; 
+                MeasureDisplayArea();
                 this.Invalidate();
 			}
 			get
@@ -716,6 +717,7 @@ namespace Elvizo.IXNEDEX.Controls
 					return;
 				}
 				//set the size based on the current mouse x position
+                highlightRectangle.X = initialHighlightRectX;
                 highlightRectangle.Width = mouseX - this.highlightRectangle.X;
                 //needed by the SetHPosition function to determine 
                 //where to scroll as result of the resize
