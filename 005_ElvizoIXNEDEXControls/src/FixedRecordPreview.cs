@@ -277,6 +277,7 @@ namespace Elvizo.IXNEDEX.Controls
 				else
 				{
 					recordSize = 0;
+					fixedRecordDisplay.Records = value;
 				}
 
 				// Scroll positions return to the start so a shorter new record set is never shown
