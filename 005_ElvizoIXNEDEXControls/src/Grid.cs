@@ -81,12 +81,14 @@ namespace Elvizo.IXNEDEX.Controls
         protected override bool OnActiveRowChange(
             UltraGridRow newActiveRow, bool scrollIntoView)
         {
-            // The event fires before the base class changes the row, so handlers still see the old
-            // ActiveRow.
-            if (ActiveRowChanged != null)
+            // The event fires after the base class changes the row, and only if the row changed.
+            UltraGridRow oldActiveRow = this.ActiveRow;
+            bool result = base.OnActiveRowChange(newActiveRow, scrollIntoView);
+
+            if (ActiveRowChanged != null && this.ActiveRow != oldActiveRow)
                 ActiveRowChanged(this, new EventArgs());
 
-            return base.OnActiveRowChange(newActiveRow, scrollIntoView);
+            return result;
         }
 
         void ApplyDefaults()
