@@ -120,7 +120,7 @@ namespace Elvizo.IXNEDEX.Controls
             {
                 // The array grows to index + 1. New gaps before index are filled with
                 // GridColumnWidth.
-                this.gridColWidths = new int[index + 1];
+                this.gridColWidths = new int[0];
             }
 
             if (this.gridColWidths.GetLength(0) <= index)
