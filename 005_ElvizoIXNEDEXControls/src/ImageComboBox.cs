@@ -55,7 +55,7 @@ namespace Elvizo.IXNEDEX.Controls {
 				string _Text = _ImageItem.Item.ToString();
 				// An ImageIndex of -1 means no image, and the text keeps its indent so it stays
 				// aligned with rows that have images.
-				if (_ImageItem.ImageIndex != -1) {
+				if (_ImageItem.ImageIndex != -1 && imgs != null) {
                     this.ImageList.Draw(e.Graphics, e.Bounds.Left, e.Bounds.Top, _ImageItem.ImageIndex);
                     e.Graphics.DrawString(_ImageItem.Item.ToString(), e.Font, new SolidBrush(c), _TextStart, e.Bounds.Top);
                 }
