@@ -96,9 +96,8 @@ namespace Elvizo.IXNEDEX.Controls {
 		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public object SelectedItem {
 			get {
-                // Looks up the data row by grid Index, not ListIndex, so once the grid is sorted
-                // this may return another row's object.
-                return ((base.Selected.Rows.Count > 0)  ? ds.Rows[base.Selected.Rows[0].Index].Tag: null);              
+                // Looks up the data row by ListIndex, so sorting the grid does not mix up objects.
+                return ((base.Selected.Rows.Count > 0)  ? ds.Rows[base.Selected.Rows[0].ListIndex].Tag: null);              
 			}
 			set {
 				// Matched by display string, so the first row with equal text wins; a null value
@@ -123,8 +122,11 @@ namespace Elvizo.IXNEDEX.Controls {
                 return ((base.Selected.Rows.Count > 0) ? base.Selected.Rows[0].Index: -1);               
 			}
 			set {				
-				// Only the upper bound is checked; a negative index throws.
-				if (value <= base.Rows.Count - 1) {
+				// A negative index clears the selection; otherwise only the upper bound is checked.
+				if (value < 0) {
+					ClearSelected();
+				}
+				else if (value <= base.Rows.Count - 1) {
 					base.ActiveRow = base.Rows[value];
                     base.Rows[value].Selected = true;
 				}	
@@ -233,6 +235,9 @@ namespace Elvizo.IXNEDEX.Controls {
 				if (Order == SortOrder.Descending) {
 					base.DisplayLayout.Bands[0].Columns[DISPLAYMEMBER].SortIndicator = SortIndicator.Descending;					
                 }
+				else if (Order == SortOrder.None) {
+					base.DisplayLayout.Bands[0].SortedColumns.Clear(); //clear sorting
+				}
 				else {
 					base.DisplayLayout.Bands[0].Columns[DISPLAYMEMBER].SortIndicator = SortIndicator.Ascending;
 				}
@@ -485,8 +490,8 @@ namespace Elvizo.IXNEDEX.Controls {
 		}//end CleatSelected
 		#region Private Stuff
 		private void LoadFromDataSource() {
-			// dataSource must not be null here; each entry is added without an image.
-			for(int i=0; i < dataSource.Count; i++) {
+			// A null dataSource loads nothing; each entry is added without an image.
+			for(int i=0; dataSource != null && i < dataSource.Count; i++) {
 				object obj = dataSource[i];
 				AddItem(obj);
 			}				
