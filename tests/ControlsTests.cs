@@ -100,6 +100,13 @@ namespace Elvizo.IXNEDEX.Tests
                 Assert.True(list.GetItemChecked(2));
                 list.DeleteItem(0);
                 Assert.Equal(2, list.ItemCount);
+
+                list.Sort(SortOrder.Ascending);
+                list.SelectedIndex = 1;
+                Assert.Equal(1, list.SelectedItemsCount);
+                Assert.Equal("b", list.SelectedItem);
+                list.SelectedIndex = -1;
+                Assert.Equal(0, list.SelectedItemsCount);
             }
         }
 

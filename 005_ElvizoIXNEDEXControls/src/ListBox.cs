@@ -180,7 +180,7 @@ namespace Elvizo.IXNEDEX.Controls
 			{
 				object _selectedItem = null;
 				if (this.Selected.Rows.Count > 0)
-					_selectedItem = ds.Rows[this.Selected.Rows[0].Index].Tag;
+					_selectedItem = ds.Rows[this.Selected.Rows[0].ListIndex].Tag;
 				return _selectedItem;
 			}
 			set
@@ -214,9 +214,10 @@ namespace Elvizo.IXNEDEX.Controls
 			}
 			set
 			{
-				// Only the upper bound is checked; a negative index is passed straight to Rows and
-				// is not rejected here.
-				if (value <= this.Rows.Count - 1)
+				// A negative index clears the selection; otherwise only the upper bound is checked.
+				if (value < 0)
+					ClearSelected();
+				else if (value <= this.Rows.Count - 1)
 				{
 					this.ActiveRow = this.Rows[value];
 					this.Rows[value].Selected = true;
@@ -290,8 +291,8 @@ namespace Elvizo.IXNEDEX.Controls
 		[Browsable(false), Description("Returns number of Selected Items in the ListBox. This property is read-only at runtime.")]
 		public int SelectedItemsCount
 		{
-			// Counts selected cells, not selected rows.
-			get { return this.Selected.Cells.Count; }
+			// Counts selected rows.
+			get { return this.Selected.Rows.Count; }
 		}
 
 		/// <summary>Gets a collection that contains the indices to the currently selected items in the <see cref="ListBox"/>.</summary>
