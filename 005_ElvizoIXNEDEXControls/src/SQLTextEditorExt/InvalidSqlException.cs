@@ -27,10 +27,10 @@ namespace Elvizo.IXNEDEX.Controls.SQLTextEditorExt
         protected string foundItem = null;
 
         /// <summary>
-        /// This property hides Exception.Message rather than overriding it, so code that reads the
-        /// base Message does not see this text.
+        /// This property overrides Exception.Message, so code that reads the
+        /// base Message sees this text.
         /// </summary>
-        public string Message
+        public override string Message
         {
             get
             {
