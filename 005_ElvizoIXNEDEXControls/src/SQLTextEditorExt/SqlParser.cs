@@ -49,7 +49,7 @@ namespace Elvizo.IXNEDEX.Controls.SQLTextEditorExt
                 throw new NoSqlException();
 
             // Split the _Statement based on "union" or "union all" statemnts.
-            string[] SplittedStatement = Regex.Split(_Statement, "union +all|union", RegexOptions.IgnoreCase);
+            string[] SplittedStatement = Regex.Split(_Statement, @"\bunion +all\b|\bunion\b", RegexOptions.IgnoreCase);
             SqlTokenizer lt;
 
             foreach (string Statement in SplittedStatement)
