@@ -253,7 +253,7 @@ namespace Elvizo.IXNEDEX.Controls.SQLTextEditorExt
             StartRead();
 
             // First character should be a quote
-            Consume();
+            char quote = Consume();
 
             bool done = false;
             while (!done)
@@ -277,7 +277,7 @@ namespace Elvizo.IXNEDEX.Controls.SQLTextEditorExt
                     _Line++;
                     _Column = 1;
                 }
-                else if (c == '"')
+                else if (c == '"' && quote == '"')
                 {
                     Consume();
                     if (LA(0) == '"')
@@ -286,12 +286,12 @@ namespace Elvizo.IXNEDEX.Controls.SQLTextEditorExt
                     else
                         done = true;
                 }
-                else if (c == '\'')
+                else if (c == '\'' && quote == '\'')
                 {
                     Consume();
-                    // After a single quote, only a following double quote is treated as an escaped
+                    // After a single quote, only a following single quote is treated as an escaped
                     // pair.
-                    if (LA(0) == '"')
+                    if (LA(0) == '\'')
                         // This is a quote within the string (repeated quote)
                         Consume();
                     else
