@@ -143,11 +143,11 @@ namespace Elvizo.IXNEDEX.Controls
 			        }
 			        // All result columns are hidden first, then only output and status fields are
 			        // shown again. If Initialize got no output fields, _outputFields is empty and
-			        // every column stays hidden.
+			        // every column stays visible.
 			        var bands = resultsUltraGrid.DisplayLayout.Bands[0].Columns;
 			        foreach (UltraGridColumn columns in bands)
 			        {
-			            columns.Hidden = true;
+			            columns.Hidden = _outputFields != null && _outputFields.Count > 0;
 			        }
                     if (_outputFields != null) {
                         foreach (IField field in _outputFields) {
