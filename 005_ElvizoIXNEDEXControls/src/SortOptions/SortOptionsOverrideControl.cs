@@ -16,6 +16,12 @@ namespace Elvizo.IXNEDEX.Controls.SortOptions
         /// </summary>
         public EventHandler ContentChanged;
 
+        // Set when the user changes the override box after the data was loaded.
+        private bool overrideDirty;
+
+        // Set while LoadData changes the override box.
+        private bool loading;
+
         /// <summary>
         /// Initializes a new instance of the <see cref="SortOptionsOverrideControl"/> class.
         /// </summary>
@@ -33,8 +39,8 @@ namespace Elvizo.IXNEDEX.Controls.SortOptions
         /// <value><c>true</c> if its content is dirty, otherwise <c>false</c>.</value>
         public bool IsDirty 
         {
-            // Only the inner options control is consulted for the dirty state.
-            get { return sortOptionsControl1.IsDirty; }
+            // Both the override box and the inner options control are consulted for the dirty state.
+            get { return overrideDirty || sortOptionsControl1.IsDirty; }
         }
 
         /// <summary>
@@ -65,10 +71,14 @@ namespace Elvizo.IXNEDEX.Controls.SortOptions
         {
             // A null descriptor means no per-step sort, so the box is cleared. The inner control
             // is still loaded with the null value.
+            loading = true;
             if (data != null)
                 overrideCheckBox.Checked = true;
             else
                 overrideCheckBox.Checked = false;
+            loading = false;
+            overrideDirty = false;
+            sortOptionsControl1.Enabled = overrideCheckBox.Checked;
             sortOptionsControl1.LoadData(data);
         }
 
@@ -96,6 +106,12 @@ namespace Elvizo.IXNEDEX.Controls.SortOptions
         private void overrideCheckBox_CheckedChanged(object sender, EventArgs e)
         {
             sortOptionsControl1.Enabled = overrideCheckBox.Checked;
+            if (!loading)
+            {
+                overrideDirty = true;
+                if (ContentChanged != null)
+                    ContentChanged(this, e);
+            }
         }
 
         private void sortOptionsControl1_ContentChanged(object sender, EventArgs e)
