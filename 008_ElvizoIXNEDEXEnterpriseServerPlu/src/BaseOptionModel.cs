@@ -45,7 +45,7 @@ namespace Elvizo.IXNEDEX.EnterpriseServer.PlugInSDK.Base
 			BaseOptionModel model = this.CreateModel();
 			// The collection is copied, so later edits to the clone's options do not reach this
 			// model.
-			model.options = new NameValueCollection(this.options);
+			model.options = this.options == null ? null : new NameValueCollection(this.options);
 			return model;
 		}
 		protected abstract BaseOptionModel CreateModel();
