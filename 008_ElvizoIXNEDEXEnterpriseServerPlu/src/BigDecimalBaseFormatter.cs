@@ -73,7 +73,7 @@ namespace Elvizo.IXNEDEX.EnterpriseServer.PlugInSDK.Base
 			// With "12345" and scale -2, the first 3 characters "123" form the whole part. A '-'
 			// is kept, because it is counted in whole.Length.
 			string wholeNumberStr = whole.Substring(0, wholenessCount);
-			BigInteger wholeNumber = BigInteger.Parse(wholeNumberStr);
+			BigInteger wholeNumber = BigInteger.Parse(wholeNumberStr, provider);
 
 			return FormatBigInteger(wholeNumber);
 		}
