@@ -103,6 +103,8 @@ namespace Elvizo.IXNEDEX.EnterpriseServer.PlugInSDK.Base
 			// an entry in one array does not affect the other.
 			SchemaFieldType fieldType = new SchemaFieldType();
 			fieldType.Name = Name;
+			if (Fields == null)
+				return fieldType;
 			fieldType.Fields = new IField[Fields.Length];
 			for (int n = 0; n < Fields.Length; n++)
 			{
