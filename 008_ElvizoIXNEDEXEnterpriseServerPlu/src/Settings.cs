@@ -126,9 +126,10 @@ namespace Elvizo.IXNEDEX.EnterpriseServer.PlugInSDK.Base
 		{
 			try
 			{ 
-				// Save rewrites the whole file from the table. The folder must already exist,
-				// because this method does not create it. Every failure is swallowed, so nothing
+				// Save rewrites the whole file from the table. The folder is created first when it
+				// does not exist yet. Every failure is swallowed, so nothing
 				// reports a save that did not happen.
+				Directory.CreateDirectory(Path.GetDirectoryName(SettingFileName()));
 				XmlTextWriter writer = new XmlTextWriter(SettingFileName(), Encoding.UTF8);
 				writer.WriteStartDocument(true);
 				writer.WriteStartElement("properties");
@@ -269,7 +270,7 @@ namespace Elvizo.IXNEDEX.EnterpriseServer.PlugInSDK.Base
 			bool addValue = true;
 
 			// Saving an unchanged value does nothing and raises no event.
-			if (ContainsSetting(name) && settings[name].Equals(settingValue))
+			if (ContainsSetting(name) && object.Equals(settings[name], settingValue))
 				addValue = false;
 
 			if (addValue == true)
