@@ -156,7 +156,7 @@ namespace Elvizo.IXNEDEX.EnterpriseServer.PlugInSDK.Base
 		{
 			// Hashing rebuilds the value on a fixed date, so equal times on different dates hash
 			// alike.
-			return new DateTime(DateTime.MinValue.Year, DateTime.MinValue.Month, DateTime.MinValue.Day, date.Hour, date.Minute, date.Second, date.Millisecond).GetHashCode();
+			return new DateTime(DateTime.MinValue.Year, DateTime.MinValue.Month, DateTime.MinValue.Day, date.Hour, date.Minute, date.Second).GetHashCode();
 		}
 	}
 
