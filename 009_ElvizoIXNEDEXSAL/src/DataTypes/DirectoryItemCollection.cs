@@ -44,6 +44,10 @@ namespace Elvizo.IXNEDEX.SAL.DataTypes
 		{
 			return(InnerList.IndexOf(value));
 		}
+		public int IndexOf(DirectoryItem value)
+		{
+			return(InnerList.IndexOf(value));
+		}
 		public void Insert(int index,DirectoryItem value)
 		{
 			InnerList.Insert(index,value);
