@@ -729,7 +729,7 @@ namespace Elvizo.IXNEDEX.SAL.DataTypes
             set
             {
                 _options = value;
-                OnPropertyChanged(new PropertyEventArgs(PropertyEventArgs.Property.channels));
+                OnPropertyChanged(new PropertyEventArgs(PropertyEventArgs.Property.options));
             }
             get { return _options; }
         }
@@ -1306,6 +1306,12 @@ namespace Elvizo.IXNEDEX.SAL.DataTypes
         }
 
         public void Remove(LegalValue value)
+        {
+            InnerList.Remove(value);
+            OnDataflowOptionCollectionChanged();
+        }
+
+        public void Remove(DataflowOption value)
         {
             InnerList.Remove(value);
             OnDataflowOptionCollectionChanged();
