@@ -93,7 +93,7 @@ namespace Elvizo.IXNEDEX.SAL.DataTypes
 				}
 				return InnerList[index] as Field; 
 			}
-			set { InnerList[index] = value;SetAtDictionary(value);}
+			set { IField oldField = InnerList[index] as IField; InnerList[index] = value; RemoveFromDictionary(oldField); SetAtDictionary(value);}
 		}
 
         /// <summary>
@@ -222,10 +222,7 @@ namespace Elvizo.IXNEDEX.SAL.DataTypes
 		public void Remove(IField value)
 		{
             InnerList.Remove(value);
-            if (!string.IsNullOrEmpty(value?.Name) && fieldDictionary.ContainsKey(value.Name))
-            {
-                fieldDictionary.Remove(value.Name);
-            }
+            RemoveFromDictionary(value);
             OnFieldCollectionChanged();
 		}
 
@@ -258,10 +255,35 @@ namespace Elvizo.IXNEDEX.SAL.DataTypes
 		/// </summary>
 		public void SetAt(IField field , int index )
 		{
+			IField oldField = InnerList[index] as IField;
 			InnerList[index] = field;
+            RemoveFromDictionary(oldField);
             SetAtDictionary(field);
             OnFieldCollectionChanged();
 		}
+
+        private void RemoveFromDictionary(IField field)
+        {
+            if (!string.IsNullOrEmpty(field?.Name) && fieldDictionary.ContainsKey(field.Name) && fieldDictionary[field.Name] == field)
+            {
+                fieldDictionary.Remove(field.Name);
+                IField other = InnerList.OfType<IField>().FirstOrDefault(f => f.Name == field.Name);
+                if (other != null)
+                {
+                    fieldDictionary.Add(field.Name, other);
+                }
+            }
+        }
+
+        protected override void OnClearComplete()
+        {
+            fieldDictionary.Clear();
+        }
+
+        protected override void OnRemoveComplete(int index, object value)
+        {
+            RemoveFromDictionary(value as IField);
+        }
 
         private void SetAtDictionary(IField field)
         {
