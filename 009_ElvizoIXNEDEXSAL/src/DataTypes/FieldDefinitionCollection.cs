@@ -19,6 +19,28 @@ namespace Elvizo.IXNEDEX.SAL.DataTypes
         {
         }
 
+        protected override void OnClearComplete()
+        {
+            nameToIndexMap.Clear();
+        }
+
+        protected override void OnRemoveComplete(int index, object value)
+        {
+            ArrayList keys = new ArrayList(nameToIndexMap.Keys);
+            foreach (object key in keys)
+            {
+                int mapped = (int)nameToIndexMap[key];
+                if (mapped == index)
+                {
+                    nameToIndexMap.Remove(key);
+                }
+                else if (mapped > index)
+                {
+                    nameToIndexMap[key] = mapped - 1;
+                }
+            }
+        }
+
         /// <summary>
         /// Hashtable.Add throws on a duplicate or null name, after the definition has already been
         /// appended to the list.
