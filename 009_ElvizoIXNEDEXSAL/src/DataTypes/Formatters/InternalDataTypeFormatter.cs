@@ -23,14 +23,14 @@ namespace Elvizo.IXNEDEX.SAL.DataTypes.Formatters
         {
             //Do not modify this unless you want to change the style of data that is
             //serialized in Stages and break all of our Stage plugins.
-            return date.ToDateTime().ToString("yyyy-MM-dd");
+            return date.ToDateTime().ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
         }
 
         protected override string Format(Time time)
         {
             //Do not modify this unless you want to change the style of data that is
             //serialized in Stages and break all of our Stage plugins.
-            return time.ToDateTime().ToString("HH:mm:ss");
+            return time.ToDateTime().ToString("HH:mm:ss", CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -41,7 +41,7 @@ namespace Elvizo.IXNEDEX.SAL.DataTypes.Formatters
         {
             //Do not modify this unless you want to change the style of data that is
             //serialized in Stages and break all of our Stage plugins.
-            return dateTime.ToString("yyyy-MM-ddTHH:mm:ss");
+            return dateTime.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture);
         }
 
         protected override string Format(float f)
