@@ -40,6 +40,7 @@ namespace Elvizo.IXNEDEX.SAL.DataTypes
             }
         }
 
+        [field: NonSerialized]
         public event PropertyEventHandler PropertyChanged;
 
         public LegalValue()

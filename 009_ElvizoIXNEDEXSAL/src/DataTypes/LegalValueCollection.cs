@@ -38,6 +38,7 @@ namespace Elvizo.IXNEDEX.SAL.DataTypes
             set { this.InnerList[index] = value; }
         }
 
+        [field: NonSerialized]
         public event EventHandler LegalValueCollectionChanged;
 
         public int Add(LegalValue value)

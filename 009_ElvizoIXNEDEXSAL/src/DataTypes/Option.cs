@@ -142,6 +142,7 @@ namespace Elvizo.IXNEDEX.SAL.DataTypes
             }
         }
 
+        [field: NonSerialized]
         public event PropertyEventHandler PropertyChanged;
 
         protected void OnPropertyChanged(PropertyEventArgs e)
