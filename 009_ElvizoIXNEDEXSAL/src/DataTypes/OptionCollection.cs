@@ -9,6 +9,7 @@ namespace Elvizo.IXNEDEX.SAL.DataTypes
     [Serializable()]
     public class OptionCollection : CollectionBase, ICloneable
     {
+        [field: NonSerialized]
         public event EventHandler OptionCollectionChanged;
 
         public OptionCollection() {}
