@@ -13,6 +13,7 @@ namespace Elvizo.IXNEDEX.SAL.DataTypes
     [Serializable()]
     public class OptionTargetCollection : CollectionBase, ICloneable
     {
+        [field: NonSerialized]
         public event EventHandler OptionTargetCollectionChanged;
 
         public OptionTargetCollection()
