@@ -28,16 +28,17 @@ namespace Elvizo.IXNEDEX.SAL.DataTypes
 
         public int Add(ServiceOption value)
         {
+            int index = List.Add(value);
             OnServiceOptionCollectionChanged();
-            return (List.Add(value));
+            return (index);
         }
 
         public void Remove(ServiceOption value)
         {
-            OnServiceOptionCollectionChanged();
             // CollectionBase's List.Remove throws ArgumentException when the option is not in the
             // list.
             List.Remove(value);
+            OnServiceOptionCollectionChanged();
         }
 
         public int IndexOf(ServiceOption value)
@@ -47,8 +48,8 @@ namespace Elvizo.IXNEDEX.SAL.DataTypes
 
         public void Insert(int index, ServiceOption value)
         {
-            OnServiceOptionCollectionChanged();
             List.Insert(index, value);
+            OnServiceOptionCollectionChanged();
         }
 
         public bool Contains(ServiceOption value)
