@@ -35,7 +35,7 @@ namespace Elvizo.IXNEDEX.SAL.DataTypes
             {
                 // Only the first occurrence counts; any later "file:/" stays in the path.
                 int index = url.IndexOf(FILE);
-                return url.Substring(index + FILE.Length);
+                return index < 0 ? url : url.Substring(index + FILE.Length);
             }
             return string.Empty;
         }
