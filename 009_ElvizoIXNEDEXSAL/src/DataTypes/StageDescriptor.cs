@@ -51,7 +51,7 @@ namespace Elvizo.IXNEDEX.SAL.DataTypes
                 // or the foreach throws NullReferenceException.
                 foreach (serverStageDefaults serverDefault in _serverStageDefaults)
                 {
-                    hasRemoteDef = serverDefault.remote;
+                    hasRemoteDef = hasRemoteDef || serverDefault.remote;
                 }
                 return hasRemoteDef;
             }
