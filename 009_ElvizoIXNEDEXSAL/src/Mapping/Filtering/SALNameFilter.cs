@@ -71,10 +71,10 @@ namespace Elvizo.IXNEDEX.SAL.Mapping.Filtering
             if(nameMaps.Contains(coreType))
             {
                 // SimpleFieldType is renamed to FieldType only under the StageManager proxy
-                // namespace; elsewhere it stays as it is. The check uses typeName, so
-                // "SimpleFieldType[]" is always renamed.
-                if (!typeName.Equals("SimpleFieldType") ||
-                    (typeName.Equals("SimpleFieldType") &&
+                // namespace; elsewhere it stays as it is. The check uses coreType, so
+                // "SimpleFieldType[]" follows the same rule.
+                if (!coreType.Equals("SimpleFieldType") ||
+                    (coreType.Equals("SimpleFieldType") &&
                      namespacePrefix.Equals("Elvizo.IXNEDEX.WebServiceProxies.StageManager")))
                 {
                     coreType = nameMaps[coreType] as string;
