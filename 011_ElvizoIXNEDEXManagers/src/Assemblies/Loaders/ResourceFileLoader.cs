@@ -77,6 +77,7 @@ namespace Elvizo.IXNEDEX.Managers.Assemblies.Loaders
         /// <remarks>This method will set the <see paramref="Exception"/> property.</remarks>
         public void LoadResources(T t)
         {
+            Exception = null;
             try
             {
                 // Validation runs first so that missing settings fail before any network access.
@@ -92,7 +93,7 @@ namespace Elvizo.IXNEDEX.Managers.Assemblies.Loaders
             catch (Exception ex)
             {
                 // Every failure, validation included, lands here instead of being thrown.
-                // Exception is only ever set, never cleared.
+                // Exception is cleared at the start of each load and set here on failure.
                 Exception = ex;
             }
         }
