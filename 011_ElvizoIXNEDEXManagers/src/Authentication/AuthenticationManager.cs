@@ -112,12 +112,13 @@ namespace Elvizo.IXNEDEX.Managers.Authentication
 
             // A null token leaves the state untouched. A previous successful authentication and
             // its flag remain as they were.
-            authenticationToken = authenticationProvider.GetAuthentication();
-            if (authenticationToken != null)
+            AuthenticationToken token = authenticationProvider.GetAuthentication();
+            if (token != null)
             {
                 // The connection is initialized before the flag is set, so an exception here
                 // leaves authenticated false.
-                WebServiceManager.Instance.Initialize(authenticationToken.GetConnectionContext());
+                WebServiceManager.Instance.Initialize(token.GetConnectionContext());
+                authenticationToken = token;
                 authenticated = true;
                 if (log.IsDebugEnabled)
                 {
