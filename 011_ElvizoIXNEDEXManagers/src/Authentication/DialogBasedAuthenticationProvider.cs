@@ -133,6 +133,7 @@ namespace Elvizo.IXNEDEX.Managers.Authentication
         {
             connectionPanel.LoginAppearance();
             authToken = null;
+            connected = false;
         }
 
         /// <summary>
