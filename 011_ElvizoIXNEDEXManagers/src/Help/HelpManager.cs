@@ -96,7 +96,7 @@ namespace Elvizo.IXNEDEX.Managers.Help
             var viewCast = control as IHasIView;
             // A view ID is only looked up in the store when the control exposes a view with a
             // non-null ID. Otherwise only the control's own HelpTopic attribute counts.
-            bool isIViewHasID = viewCast != null && viewCast.View.ID != null;
+            bool isIViewHasID = viewCast != null && viewCast.View != null && viewCast.View.ID != null;
             bool viewStoreHasHelp = isIViewHasID && helpStore.Contains(viewCast.View.ID);
             bool viewHasHelp = isIViewHasID && GetHelpTopic(viewCast.View.Control) != null;
             return viewStoreHasHelp || viewHasHelp || GetHelpTopic(control) != null;
@@ -318,7 +318,7 @@ namespace Elvizo.IXNEDEX.Managers.Help
         public static bool StaticShowHelp(HelpTopic topic)
         {
             // Uses the raw topic and ignores HelpPrefix and ContextSensitive.
-            return (topic != null && WindowsShowHelp(topic.Topic));
+            return (topic != null && WindowsShowHelp(topic.Topic ?? string.Empty));
         }
 
 
