@@ -208,20 +208,21 @@ namespace Elvizo.IXNEDEX.Managers.Painters
                      Image overlayedImage = backgroundImage;
                      // Draws straight onto the clone, so each overlay adds to the result of the
                      // previous one.
-                     Graphics graphics = Graphics.FromImage(backgroundImage);
+                     using (Graphics graphics = Graphics.FromImage(backgroundImage))
+                     {
+                        // Create a new canvas for the new image
+                        graphics.DrawImageUnscaled(backgroundImage, 0, 0);
 
-                     // Create a new canvas for the new image
-                     graphics.DrawImageUnscaled(backgroundImage, 0, 0);
+                        // Get the overlay size and point to use for the overlay image
+                        Size sizeOverlay = GetOverlaySize(backgroundImage, overlayImage);
+                        // Size and point come from the same clamping, so the overlay never draws past
+                        // the background edge.
+                        Point pointOverlay = GetOverlayPoint(backgroundImage, overlayImage, overlayPositions[i]);
 
-                     // Get the overlay size and point to use for the overlay image
-                     Size sizeOverlay = GetOverlaySize(backgroundImage, overlayImage);
-                     // Size and point come from the same clamping, so the overlay never draws past
-                     // the background edge.
-                     Point pointOverlay = GetOverlayPoint(backgroundImage, overlayImage, overlayPositions[i]);
-
-                     // Will perform cropping based on our point and size...
-                     graphics.DrawImage(overlayImage, pointOverlay.X, pointOverlay.Y, sizeOverlay.Width, sizeOverlay.Height);
-                     graphics.Save();
+                        // Will perform cropping based on our point and size...
+                        graphics.DrawImage(overlayImage, pointOverlay.X, pointOverlay.Y, sizeOverlay.Width, sizeOverlay.Height);
+                        graphics.Save();
+                     }
 
                      background = overlayedImage;
                   }
