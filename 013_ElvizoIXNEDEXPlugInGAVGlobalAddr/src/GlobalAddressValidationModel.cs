@@ -171,9 +171,9 @@ namespace Elvizo.IXNEDEX.PlugIn.GAV.GlobalAddressValidation
             {
                 foreach (string optionName in System.Enum.GetNames(typeof(GlobalAddressEnumTypes.OptionsEnumType)))
                 {
-                    // The match is case-sensitive on "Y". A missing option key, or null Options,
-                    // throws here, and the catch then skips all remaining options.
-                    if (Options[optionName].Equals("Y"))
+                    // The match is case-sensitive on "Y". A missing option key is skipped; null
+                    // Options throws here, and the catch then skips all options.
+                    if ("Y".Equals(Options[optionName]))
                     {
                         string outputPath = DYNAMIC_METADATA_OUTPUT_PATH.Insert(portionIndex, optionName + "/");
                         UpdateDynameMetaData(outputPath, fieldArray);
