@@ -48,8 +48,8 @@ namespace Elvizo.IXNEDEX.PlugIn.GAV.GlobalTypeAhead
             }
             set
             {
-                // Assigning null throws here, because ToString is called on the value.
-                SetPropertyValue(DictionaryCountryCodeKey, value.ToString());
+                // A null or empty value removes the key, as SetPropertyValue does.
+                SetPropertyValue(DictionaryCountryCodeKey, value);
             }
         }
 
