@@ -143,6 +143,7 @@ namespace Elvizo.IXNEDEX.Controls
 			set 
 			{
                 this.recordSize = value; 
+                MeasureDisplayArea();
                 this.Invalidate();
 			}
 			get
@@ -314,7 +315,7 @@ namespace Elvizo.IXNEDEX.Controls
 		}
 
 		[
-		DefaultValue(typeof(System.Windows.Forms.Border3DStyle), "Etched"),
+		DefaultValue(typeof(System.Windows.Forms.Border3DStyle), "Flat"),
 		Description("The border style use the Windows.Forms.Border3DStyle type"),
 		Category("Appearance")
 		]
@@ -716,6 +717,7 @@ namespace Elvizo.IXNEDEX.Controls
 					return;
 				}
 				//set the size based on the current mouse x position
+                highlightRectangle.X = initialHighlightRectX;
                 highlightRectangle.Width = mouseX - this.highlightRectangle.X;
                 //needed by the SetHPosition function to determine 
                 //where to scroll as result of the resize
