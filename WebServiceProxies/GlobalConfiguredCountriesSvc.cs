@@ -64,13 +64,13 @@ namespace Elvizo.IXNEDEX.PlugIn.GAV.WebServiceProxies
 
 namespace Elvizo.IXNEDEX.PlugIn.GAV.WebServiceProxies.Services.BusinessServices
 {
-    // 013 imports this namespace without using a type from it.
+    // The global address validation plug-in imports this namespace without using a type from it.
     public class BusinessServicesNamespace { }
 }
 
 namespace Elvizo.IXNEDEX.PlugIn.GAV.BusinessComponents
 {
-    // 013 imports this namespace without using a type from it.
+    // The global address validation plug-in imports this namespace without using a type from it.
     public class BusinessComponentsNamespace { }
 }
 

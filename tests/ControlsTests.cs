@@ -18,7 +18,6 @@ using ListBox = Elvizo.IXNEDEX.Controls.ListBox;
 
 namespace Elvizo.IXNEDEX.Tests
 {
-    // 005.1, 005.7, 005.10, 005.11
     public class ControlsTests
     {
         /// <summary>

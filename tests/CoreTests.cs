@@ -16,7 +16,6 @@ using Xunit;
 
 namespace Elvizo.IXNEDEX.Tests
 {
-    // 007.1
     public class CoreTests
     {
         [Fact]

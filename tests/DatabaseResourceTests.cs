@@ -8,7 +8,6 @@ using Xunit;
 
 namespace Elvizo.IXNEDEX.Tests
 {
-    // 001.1, 001.2
     public class DatabaseResourceTests
     {
         static ProductResourceConfiguration Configuration(string name, string path)

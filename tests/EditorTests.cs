@@ -19,7 +19,6 @@ using Xunit;
 
 namespace Elvizo.IXNEDEX.Tests
 {
-    // 005.4, 005.5, 005.6, 005.12
     public class EditorTests
     {
         class Operator : IExpressionOperator

@@ -6,7 +6,6 @@ using Xunit;
 
 namespace Elvizo.IXNEDEX.Tests
 {
-    // 003.1
     public class EventTests
     {
         class Recorder

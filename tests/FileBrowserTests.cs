@@ -11,7 +11,6 @@ using ComboBox = Elvizo.IXNEDEX.Controls.ComboBox;
 
 namespace Elvizo.IXNEDEX.Tests
 {
-    // 005.2, 005.3
     [Collection("Server")]
     public class FileBrowserTests : IDisposable
     {

@@ -10,7 +10,6 @@ using MessageBox = Elvizo.IXNEDEX.CM.MessageBox;
 
 namespace Elvizo.IXNEDEX.Tests
 {
-    // 002.1 - 002.3
     public class MessageBoxTests
     {
         static string Text(Form form)

@@ -9,7 +9,6 @@ using Xunit;
 
 namespace Elvizo.IXNEDEX.Tests
 {
-    // 008.2, 008.3
     public class SdkBaseTests
     {
         class DateFormatter : IFormatter

@@ -13,7 +13,6 @@ using Xunit;
 
 namespace Elvizo.IXNEDEX.Tests
 {
-    // 005.8, 005.9
     public class TextEditorTests
     {
         const string Example = "Example:  \"select cars.make from cars\"";

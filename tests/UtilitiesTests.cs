@@ -20,7 +20,6 @@ namespace Elvizo.IXNEDEX.Tests
         public string title = "untranslated";
     }
 
-    // 004.1 - 004.4
     public class UtilitiesTests
     {
         [Fact]

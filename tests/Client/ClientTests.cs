@@ -74,7 +74,7 @@ namespace Elvizo.IXNEDEX.Tests.Client
             }
         }
 
-        // P2 and 008.1: the stage host drives the plug-ins' models, views and localizers.
+        // The stage host drives the plug-ins' models, views and localizers.
         [Fact]
         public void StagesShowTheirOptionsSaveRevertAndReportValidation()
         {

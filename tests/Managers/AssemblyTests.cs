@@ -9,7 +9,6 @@ using Xunit;
 
 namespace Elvizo.IXNEDEX.Tests.Managers
 {
-    // 011.4
     public class AssemblyTests
     {
         private static string NewFolder()

@@ -10,7 +10,6 @@ using Xunit;
 
 namespace Elvizo.IXNEDEX.Tests.Managers
 {
-    // 011.7
     [Collection("Server")]
     public class HelpTests
     {

@@ -12,7 +12,6 @@ using AuthenticationManager = Elvizo.IXNEDEX.Managers.Authentication.Authenticat
 
 namespace Elvizo.IXNEDEX.Tests.Managers
 {
-    // 011.1, 011.2
     [Collection("Server")]
     public class LoginTests
     {

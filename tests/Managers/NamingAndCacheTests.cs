@@ -9,7 +9,6 @@ using Xunit;
 
 namespace Elvizo.IXNEDEX.Tests.Managers
 {
-    // 011.8, 011.9
     public class NamingAndCacheTests
     {
         [Fact]

@@ -9,7 +9,6 @@ using Xunit;
 
 namespace Elvizo.IXNEDEX.Tests.Managers
 {
-    // 011.5
     public class ObjectTests
     {
         [Fact]

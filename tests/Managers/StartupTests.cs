@@ -19,7 +19,6 @@ using AuthenticationManager = Elvizo.IXNEDEX.Managers.Authentication.Authenticat
 
 namespace Elvizo.IXNEDEX.Tests.Managers
 {
-    // 011.3
     [Collection("Server")]
     public class StartupTests
     {

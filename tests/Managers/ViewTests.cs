@@ -15,7 +15,6 @@ using Xunit;
 
 namespace Elvizo.IXNEDEX.Tests.Managers
 {
-    // 011.6
     public class ViewTests
     {
         [Fact]

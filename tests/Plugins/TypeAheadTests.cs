@@ -13,7 +13,7 @@ using Xunit;
 
 namespace Elvizo.IXNEDEX.Tests.Plugins
 {
-    // 014.1, 014.2: the global type-ahead stage driven as the stage host drives it.
+    // The global type-ahead stage driven as the stage host drives it.
     [Collection("Server")]
     public class TypeAheadTests
     {

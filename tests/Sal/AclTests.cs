@@ -4,7 +4,6 @@ using Xunit;
 
 namespace Elvizo.IXNEDEX.Tests.Sal
 {
-    // 009.7
     [Collection("Server")]
     public class AclTests
     {

@@ -5,7 +5,6 @@ using Xunit;
 
 namespace Elvizo.IXNEDEX.Tests.Sal
 {
-    // 009.1
     [Collection("Server")]
     public class AuthenticationTests
     {

@@ -18,7 +18,6 @@ namespace Elvizo.IXNEDEX.Tests.Sal
             this.server = server;
         }
 
-        // 009.4
         [Fact]
         public void RootDirectoriesAndMounts()
         {
@@ -34,7 +33,6 @@ namespace Elvizo.IXNEDEX.Tests.Sal
             Assert.False(local.MountsEnabled);
         }
 
-        // 009.5 and 010.1
         [Fact]
         public void ConnectionsAndDirectoriesOfTheServersFileServers()
         {

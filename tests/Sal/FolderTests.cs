@@ -8,7 +8,6 @@ using Xunit;
 
 namespace Elvizo.IXNEDEX.Tests.Sal
 {
-    // 009.2
     [Collection("Server")]
     public class FolderTests
     {

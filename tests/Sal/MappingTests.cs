@@ -5,7 +5,6 @@ using Proxy = Elvizo.IXNEDEX.WebServiceProxies;
 
 namespace Elvizo.IXNEDEX.Tests.Sal
 {
-    // 009.8
     public class MappingTests
     {
         [Fact]

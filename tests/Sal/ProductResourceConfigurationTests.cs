@@ -8,7 +8,6 @@ using Configuration = Elvizo.IXNEDEX.WebServiceProxies.ProductResourceConfigurat
 
 namespace Elvizo.IXNEDEX.Tests.Sal
 {
-    // 009.6
     [Collection("Server")]
     public class ProductResourceConfigurationTests
     {

@@ -15,7 +15,6 @@ namespace Elvizo.IXNEDEX.Tests.Sal
             this.server = server;
         }
 
-        // 009.3
         [Fact]
         public void VersionsAndRemoteServers()
         {
@@ -33,7 +32,6 @@ namespace Elvizo.IXNEDEX.Tests.Sal
             Assert.Contains("west", e.Message);
         }
 
-        // 009.9
         [Fact]
         public void ServiceProductList()
         {
