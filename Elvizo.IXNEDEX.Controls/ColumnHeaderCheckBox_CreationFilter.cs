@@ -99,13 +99,12 @@ namespace Elvizo.IXNEDEX.Controls
             if (headerUIElement != null)
             {
                 //Update Header check state
-                ColumnHeader hdr = ((UIElement)headerUIElement)
-                    .GetContext(typeof(ColumnHeader)) as ColumnHeader;
+                ColumnHeader hdr = headerUIElement.GetContext(typeof(ColumnHeader)) as ColumnHeader;
                 // The Tag is the only place the state outlives a repaint. AfterCreateChildElements
                 // reads it back when it builds the header.
                 hdr.Tag = clicked.CheckState;
 
-                RowsCollection rows = ((UIElement)headerUIElement).GetContext(typeof(RowsCollection)) as RowsCollection;
+                RowsCollection rows = headerUIElement.GetContext(typeof(RowsCollection)) as RowsCollection;
 
                 //If someone is listening, tell them
                 if (headerCheckBoxClicked != null)
