@@ -6,7 +6,7 @@ using CM = Elvizo.IXNEDEX.CM;
 namespace Client
 {
     /// <summary>
-    /// The plug-ins' dialogs: the message box and the error report of part 002, and editor dialogs.
+    /// The plug-ins' dialogs: the message box and its error report, and editor dialogs.
     /// The SDK's message enums have the same values as the message box's.
     /// </summary>
     public class Dialog : IDialog
