@@ -106,8 +106,7 @@ namespace Elvizo.IXNEDEX.EnterpriseServer.PlugInSDK.Base
         {
             // Hashing the midnight value keeps the hash consistent with Equals, which ignores
             // time.
-            var dateHashCode = new DateTime(date.Year, date.Month, date.Day);
-            return dateHashCode.GetHashCode();
+            return new DateTime(date.Year, date.Month, date.Day).GetHashCode();
         }
         #endregion 
     }

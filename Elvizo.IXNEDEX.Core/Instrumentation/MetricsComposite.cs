@@ -27,7 +27,7 @@ namespace Elvizo.IXNEDEX.Core.Instrumentation
         {
             foreach ( var metric in metrics )
             {
-                ( (IDisposable)metric ).Dispose();
+                metric.Dispose();
             }
         }
     }

@@ -19,9 +19,8 @@ namespace Elvizo.IXNEDEX.Managers.DynamicObjects
         /// <param name="name">Name of the dynamic object.</param>
         public object Get(string name)
         {
-            // The context must implement IObjectFactory, otherwise the cast throws
-            // InvalidCastException. Unknown names throw from Spring.
-            object obj = ((IObjectFactory)ApplicationContext).GetObject(name);
+            // Unknown names throw from Spring.
+            object obj = ApplicationContext.GetObject(name);
             // Checked first so the log message is built only when trace logging is on.
             if (log.IsTraceEnabled())
                 LogObjectCreation(obj);
