@@ -71,17 +71,17 @@ namespace Elvizo.IXNEDEX.SAL.DataTypes
         {
             // Returns the first column whose name equals sortedColumnName, or null when none
             // matches or the list is empty. A null name matches a column with a null name.
-            IEnumerator mshalIEnumerator = GetEnumerator();
+            IEnumerator enumerator = GetEnumerator();
             SortColumn sortColumn = null;
             bool found = false;
-            if (mshalIEnumerator != null)
+            if (enumerator != null)
             {
                 // MoveNext runs before the found check, so the enumerator steps once past the
                 // match. sortColumn is not reassigned, so it still holds the match.
-                while (mshalIEnumerator.MoveNext() && !found)
+                while (enumerator.MoveNext() && !found)
                 {
                     // Entries that are not SortColumn become null here and are skipped.
-                    sortColumn = mshalIEnumerator.Current as SortColumn;
+                    sortColumn = enumerator.Current as SortColumn;
                     if (sortColumn != null)
                     {
                         if (sortedColumnName == sortColumn.name)
