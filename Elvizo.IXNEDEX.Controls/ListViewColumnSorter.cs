@@ -57,8 +57,8 @@ namespace Elvizo.IXNEDEX.Controls
 
             // Cast the objects to be compared to ListViewItem objects
 
-            lvix=(ListViewItem)x; 
-            lviy=(ListViewItem)y;
+            lvix=x; 
+            lviy=y;
 
             // Perform the selected comparison
 

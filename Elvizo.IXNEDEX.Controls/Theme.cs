@@ -219,7 +219,7 @@ namespace Elvizo.IXNEDEX.Controls
 
             // The resource name is namespace, theme file and ".xml" joined by dots. For example,
             // "Elvizo.IXNEDEX.Controls.DefaultTheme.xml".
-            System.IO.Stream xsdStream = (System.IO.Stream) assembly.GetManifestResourceStream(nameSpace + "." + themeFile + ".xml");
+            System.IO.Stream xsdStream = assembly.GetManifestResourceStream(nameSpace + "." + themeFile + ".xml");
             xmlReader = new XmlTextReader(xsdStream);
             theme.GetThemeValues(xmlReader);
 
@@ -248,7 +248,7 @@ namespace Elvizo.IXNEDEX.Controls
             dllFile = "IXNEDEXControls";
             assembly = Assembly.GetExecutingAssembly();
 
-            System.IO.Stream xsdStream = (System.IO.Stream) assembly.GetManifestResourceStream(nameSpace + "." + themeFile + ".xml");
+            System.IO.Stream xsdStream = assembly.GetManifestResourceStream(nameSpace + "." + themeFile + ".xml");
             xmlReader = new XmlTextReader(xsdStream);
             theme.GetThemeValues(xmlReader);
 

@@ -64,7 +64,7 @@ namespace Elvizo.IXNEDEX.Controls.FileBrowser
         {
             get
             {
-                IList list = (IList)(new ArrayList());
+                IList list = new ArrayList();
                 if (path != null && path != string.Empty)
                 {
                     foreach (string element in path.Split(PATH_SEPARATOR.ToCharArray()))
