@@ -693,7 +693,7 @@ namespace Elvizo.IXNEDEX.Controls
 
             if (highlightRectangle.X < 0)
             {
-                highlightRectangle.X = 1;
+                highlightRectangle.X = margin;
                 highlightRectangle.Width = highlightRectangle.Width + mouseX;
             }
             //needed by the SetHPosition function to determine 
@@ -735,7 +735,7 @@ namespace Elvizo.IXNEDEX.Controls
 
                 if (highlightRectangle.X < 0)
                 {
-                    highlightRectangle.X = 1;
+                    highlightRectangle.X = margin;
                     highlightRectangle.Width = highlightRectangle.Width + mouseX;
                 }
 

@@ -573,7 +573,7 @@ namespace Elvizo.IXNEDEX.Controls
 		{
 			// The character rectangle's origin is moved to the top-left of the record area, below
 			// the header and ruler.
-			characterRectangle.X = 1;
+			characterRectangle.X = margin;
 			characterRectangle.Y = ruler.Height+columnHeaders.Height+1;
 			DrawBorder(g);
 		}
