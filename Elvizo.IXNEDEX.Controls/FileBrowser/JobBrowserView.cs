@@ -72,7 +72,7 @@ namespace Elvizo.IXNEDEX.Controls.FileBrowser
             browserForm.dataItemsGrid.Size = new System.Drawing.Size(610, 180);
 
             // Controls below the grid are placed from the grid's height, so changing the grid size
-            // at line 64 moves them all. With a 180 high grid they sit at y = 200 and Cancel at y
+            // above moves them all. With a 180 high grid they sit at y = 200 and Cancel at y
             // = 230.
             browserForm.filenameLabel.Location = new System.Drawing.Point(10, browserForm.dataItemsGrid.Size.Height + 20);
             browserForm.openButton.Location = new System.Drawing.Point(browserForm.dataItemsGrid.Right - browserForm.openButton.Width, browserForm.dataItemsGrid.Size.Height + 20);
