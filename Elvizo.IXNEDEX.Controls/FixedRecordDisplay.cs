@@ -49,7 +49,7 @@ namespace Elvizo.IXNEDEX.Controls
         private System.Windows.Forms.Cursor sizeRightCur;
         private System.Windows.Forms.Cursor moveCur;
 
-        private float maximumVScrollPosition;
+        private float minimumHScrollPosition;
         private SelectionState selectionState;
 
         public enum SelectionState
@@ -612,12 +612,12 @@ namespace Elvizo.IXNEDEX.Controls
 				}
 			}
 
-			// maximumVScrollPosition holds the negative pixel width of the whole record. It is the
+			// minimumHScrollPosition holds the negative pixel width of the whole record. It is the
 			// lowest allowed scroll offset, and 0 is the highest, so the record edge never scrolls
 			// past the view.
-			if (this.hScrollPosition < this.maximumVScrollPosition)
+			if (this.hScrollPosition < this.minimumHScrollPosition)
             {
-				this.hScrollPosition = this.maximumVScrollPosition;
+				this.hScrollPosition = this.minimumHScrollPosition;
 			}
             if (this.hScrollPosition > 0)
             {
@@ -768,11 +768,11 @@ namespace Elvizo.IXNEDEX.Controls
             
             // If the character rectangle went off the right side of the control, 
             // keep it there.
-            if (this.highlightRectangle.Right > Math.Abs(this.maximumVScrollPosition))
+            if (this.highlightRectangle.Right > Math.Abs(this.minimumHScrollPosition))
             {
                 // Shifts the selection back so that its right edge stops at the record's pixel
                 // width while keeping its width.
-                this.highlightRectangle.X -= highlightRectangle.Right - Math.Abs(this.maximumVScrollPosition);
+                this.highlightRectangle.X -= highlightRectangle.Right - Math.Abs(this.minimumHScrollPosition);
             }
         }
 
@@ -848,7 +848,7 @@ namespace Elvizo.IXNEDEX.Controls
             // The result is negative, for example recordSize 80 with 8-pixel cells gives -640.
             // SetHPosition and MoveSelection use this as their scroll and move limit, so call this
             // again whenever recordSize or the font changes.
-            this.maximumVScrollPosition = recordSize 
+            this.minimumHScrollPosition = recordSize 
                 * characterRectangle.Width
 				* -1;
             if (highlightRectangle.Width > 0)

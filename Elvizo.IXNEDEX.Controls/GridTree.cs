@@ -125,14 +125,14 @@ namespace Elvizo.IXNEDEX.Controls
 
             if (this.gridColWidths.GetLength(0) <= index)
             {
-                int[] newWidths = this.gridColWidths;
+                int[] oldWidths = this.gridColWidths;
                 this.gridColWidths = new int[index + 1];
-                for (int i = 0; i < newWidths.GetLength(0); ++i)
+                for (int i = 0; i < oldWidths.GetLength(0); ++i)
                 {
-                    this.gridColWidths[i] = newWidths[i];
+                    this.gridColWidths[i] = oldWidths[i];
                 }
 
-                for (int i = newWidths.GetLength(0); i < index; ++i)
+                for (int i = oldWidths.GetLength(0); i < index; ++i)
                 {
                     this.gridColWidths[i] = this.gridColWidth;
                 }

@@ -144,17 +144,17 @@ namespace Elvizo.IXNEDEX.Controls
 			        // All result columns are hidden first, then only output and status fields are
 			        // shown again. If Initialize got no output fields, _outputFields is empty and
 			        // every column stays visible.
-			        var bands = resultsUltraGrid.DisplayLayout.Bands[0].Columns;
-			        foreach (UltraGridColumn columns in bands)
+			        var columns = resultsUltraGrid.DisplayLayout.Bands[0].Columns;
+			        foreach (UltraGridColumn column in columns)
 			        {
-			            columns.Hidden = _outputFields != null && _outputFields.Count > 0;
+			            column.Hidden = _outputFields != null && _outputFields.Count > 0;
 			        }
                     if (_outputFields != null) {
                         foreach (IField field in _outputFields) {
                         	// Only fields the returned data actually contains are shown again; the
                         	// check avoids looking up a key the band doesn't have.
-                        	if (bands.IndexOf(field.Name) != -1) {
-                        		bands[field.Name].Hidden = false;
+                        	if (columns.IndexOf(field.Name) != -1) {
+                        		columns[field.Name].Hidden = false;
                         	}
                         }
                     }

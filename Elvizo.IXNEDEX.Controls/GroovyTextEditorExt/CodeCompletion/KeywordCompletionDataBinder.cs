@@ -36,7 +36,7 @@ namespace Elvizo.IXNEDEX.Controls.GroovyTextEditorExt.CodeCompletion
             set { outputFields = value; }
         }
 
-        public bool HandleKeyPress(EnhancedTextEditor e, char ch)
+        public bool HandleKeyPress(EnhancedTextEditor editor, char ch)
         {
             // The provider reloads its whole keyword list on each field assignment, so every key
             // press rebuilds it from the resources and the current fields.
@@ -46,7 +46,7 @@ namespace Elvizo.IXNEDEX.Controls.GroovyTextEditorExt.CodeCompletion
             // Prefix match ignores case, so typing 'a' or 'A' opens the same list.
             if (provider.Prefixes.Contains(char.ToUpper(ch)))
             {
-                e.ShowCompletionWindow(provider, ch);
+                editor.ShowCompletionWindow(provider, ch);
             }
 
             // Always false, so the typed character is still inserted after the completion window
