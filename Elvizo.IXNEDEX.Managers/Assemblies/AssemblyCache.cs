@@ -201,19 +201,19 @@ namespace Elvizo.IXNEDEX.Managers.Assemblies
 			string filteredName = FilterName(args.Name);
 
             // Get the Assembly from the cache
-            var loader = this.Get(filteredName);
+            var result = this.Get(filteredName);
 		    // Null when every loader failed, which tells the runtime the resolve did not succeed.
-		    Assembly assembly = loader.Assembly;
+		    Assembly assembly = result.Assembly;
 
             // Log errors
-            if (loader.HasErrors)
+            if (result.HasErrors)
             {
                 // Filter out expected resource and serializer misses
                 if (!IsResourceAssembly(args.Name) && !IsSerializerAssembly(args.Name))
                 {
                     // Satellite resource and XmlSerializers assemblies are routinely probed and
                     // often absent, so only other failures are logged.
-                    log.Trace(loader);
+                    log.Trace(result);
                 }
             }
             return assembly;

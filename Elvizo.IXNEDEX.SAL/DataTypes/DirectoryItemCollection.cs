@@ -68,17 +68,17 @@ namespace Elvizo.IXNEDEX.SAL.DataTypes
 
             if (ie != null)
             {
-                bool more = false;
+                bool found = false;
 
-                while (ie.MoveNext() && !more)
+                while (ie.MoveNext() && !found)
                 {
                     result = ie.Current as DirectoryItem;
                     if (result != null)
                     {
                         if (name == result.name)
                         {
-                            // Setting more ends the loop while result still holds the match.
-                            more = true;
+                            // Setting found ends the loop while result still holds the match.
+                            found = true;
                         }
                         else
                         {
