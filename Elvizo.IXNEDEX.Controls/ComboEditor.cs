@@ -73,15 +73,6 @@ namespace Elvizo.IXNEDEX.Controls
         #endregion
         #region Methods
 
-        public void Dispose()
-        {
-            if (g != null)
-                g.Dispose();
-            // Detaches so the value list no longer calls back into this editor.
-            Items.ValueList.ListChanged -= new Infragistics.Win.ValueListChangedEventHandler(ValueList_ListChanged);
-            base.Dispose();
-        }
-
         protected override void Dispose(bool disposing)
         {
             if (disposing)
@@ -91,6 +82,7 @@ namespace Elvizo.IXNEDEX.Controls
                     g.Dispose();
                     g = null;
                 }
+                // Detaches so the value list no longer calls back into this editor.
                 Items.ValueList.ListChanged -= new Infragistics.Win.ValueListChangedEventHandler(ValueList_ListChanged);
             }
             base.Dispose(disposing);
