@@ -24,7 +24,7 @@ namespace Elvizo.IXNEDEX.Tests
                 if (form != null)
                 {
                     timer.Stop();
-                    answer(form);
+                    form.BeginInvoke(answer, form);
                 }
                 else if (DateTime.Now > deadline)
                 {

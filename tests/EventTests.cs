@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Collections.Generic;
 using Elvizo.IXNEDEX.ApplicationShell.Events;
 using Elvizo.IXNEDEX.ApplicationShell.Events.Framework;
@@ -46,7 +47,10 @@ namespace Elvizo.IXNEDEX.Tests
             var mediator = new EventMediator();
             var kept = new Recorder();
             mediator.Subscribe(typeof(RefreshEvent), kept.OnEvent);
-            Subscribe(mediator);
+            // Subscribed on a thread that ends, so no stale stack slot keeps the recorder alive.
+            var thread = new Thread(() => Subscribe(mediator));
+            thread.Start();
+            thread.Join();
             GC.Collect();
             GC.WaitForPendingFinalizers();
             mediator.FireEvent(new RefreshEvent());
