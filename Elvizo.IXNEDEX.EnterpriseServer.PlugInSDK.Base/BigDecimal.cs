@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using System.Numerics;
-using System.Threading;
 using Elvizo.IXNEDEX.EnterpriseServer.PlugInSDK.Interfaces;
 
 namespace Elvizo.IXNEDEX.EnterpriseServer.PlugInSDK.Base
@@ -92,7 +91,7 @@ namespace Elvizo.IXNEDEX.EnterpriseServer.PlugInSDK.Base
 			// Exponent forms are expanded to plain digits before the string is split at the
 			// decimal separator.
 			if (value.Contains("E"))
-				s = ToStandardString(value);
+				s = ToStandardString(value, decimalSeparator);
 
 			var decimalIndex = s.IndexOf(decimalSeparator, StringComparison.Ordinal);
 
@@ -122,10 +121,10 @@ namespace Elvizo.IXNEDEX.EnterpriseServer.PlugInSDK.Base
 
 		/// <summary>
 		/// Turns an upper-case exponent string into plain notation. Example: "1.5E3" gives "15"
-		/// plus two zeros, which is "1500". The decimal separator is taken from the current thread
-		/// culture, not from the provider given to Parse.
+		/// plus two zeros, which is "1500". The decimal separator is the one of the provider given
+		/// to Parse.
 		/// </summary>
-		private static string ToStandardString(string str)
+		private static string ToStandardString(string str, string decimalSeparator)
 		{
 			bool negfirst = false;
 
@@ -137,7 +136,7 @@ namespace Elvizo.IXNEDEX.EnterpriseServer.PlugInSDK.Base
 				negfirst = true;
 			}
 
-			var decimalseporator = Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator.ToCharArray()[0];
+			var decimalseporator = decimalSeparator.ToCharArray()[0];
 
 			// splitting based on 'E'
 			var splittedStr = str.Split('E');
@@ -160,9 +159,9 @@ namespace Elvizo.IXNEDEX.EnterpriseServer.PlugInSDK.Base
 			{
 				formattedString = numberString + GetZeros(exponentVal - splittedNumbers[1].Length);
 			}
-			else if (exponentVal > 0)
+			else if (exponentVal + splittedNumbers[0].Length > 0)
 			{
-				// Fewer exponent places than fraction digits: the separator moves into the digits, "1.25E1" gives "12.5".
+				// The separator moves within the digits: "1.25E1" gives "12.5", "15E-1" gives "1.50".
 				formattedString = numberString.Insert(splittedNumbers[0].Length + exponentVal, decimalseporator.ToString());
 			}
 			else
@@ -250,7 +249,7 @@ namespace Elvizo.IXNEDEX.EnterpriseServer.PlugInSDK.Base
 		{
 			// The conversion goes through invariant text. A value outside decimal's range makes
 			// decimal.Parse throw OverflowException.
-			return decimal.Parse(value.ToString(CultureInfo.InvariantCulture));
+			return decimal.Parse(value.ToString(CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
 		}
 
 		public static bool operator ==(BigDecimal d1, BigDecimal d2)

@@ -104,10 +104,10 @@ namespace Elvizo.IXNEDEX.EnterpriseServer.PlugInSDK.Base
 			//http://msdn.microsoft.com/en-us/library/0c899ak8.aspx
 			//format will also add zeros to format the number to the specified decimal lenght
 			int decimalPlaces = 0;
-			// Only the single character after the format letter is read as the place count (0 to
-			// 9). Extra digits are cut, not rounded: .456 with "F2" gives "45". Shorter fractions
+			// All digits after the format letter are read as the place count, so "F12" gives 12.
+			// Extra digits are cut, not rounded: .456 with "F2" gives "45". Shorter fractions
 			// are padded with zeros.
-			if (format != null && format.Length > 1 && int.TryParse(Convert.ToString(format[1]), out decimalPlaces))
+			if (format != null && format.Length > 1 && int.TryParse(format.Substring(1), out decimalPlaces))
 			{
 				//remove decimal digits
 				if (decimalPart.ToString().Length > decimalPlaces)

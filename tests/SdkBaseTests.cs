@@ -28,6 +28,11 @@ namespace Elvizo.IXNEDEX.Tests
             Assert.Equal(new BigDecimal(1500, 0), BigDecimal.Parse("1.5E3"));
             Assert.Equal(12.5m, (decimal)BigDecimal.Parse("1.25E1"));
             Assert.Equal(12.5m, (decimal)BigDecimal.Parse(12.5.ToString("E")));
+            Assert.Equal(1.5m, (decimal)BigDecimal.Parse(1.5.ToString("E")));
+            Assert.Equal("0.123456789012", BigDecimal.Parse("0.1234567890123").ToString("F12"));
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            Assert.Equal(12.5m, (decimal)BigDecimal.Parse("1.25E1", CultureInfo.InvariantCulture));
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
             Assert.Equal("-0.5", BigDecimal.Parse("-0.5").ToString(CultureInfo.InvariantCulture));
             BigDecimal ignored;
             Assert.False(BigDecimal.TryParse("abc", out ignored));
