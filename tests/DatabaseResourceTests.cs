@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Windows.Forms;
 using Common.Applications.DatabaseResource.Databases;
 using Common.Applications.DatabaseResource.Interfaces;
@@ -69,6 +70,13 @@ namespace Elvizo.IXNEDEX.Tests
                 control.LoadData("Asia");
                 Assert.Equal(DatabaseStatus.Error, control.DatabaseStatus);
                 Assert.Equal("World", control.SaveData());
+
+                // A warning set while disabled shows once the control is enabled again.
+                control.Enabled = false;
+                control.LoadData("");
+                control.Enabled = true;
+                Func<string, object> field = name => typeof(DatabaseControl).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+                Assert.StartsWith("There were no databases found", ((ErrorProvider)field("warningProvider")).GetError((Control)field("comboBox1")));
 
                 control.Initialize(Fake.Context(dialog), new List<IDatabase>());
                 control.LoadData("");

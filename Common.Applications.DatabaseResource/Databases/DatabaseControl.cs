@@ -194,15 +194,15 @@ namespace Common.Applications.DatabaseResource.Databases
         #region Warning/Error
 
         /// <summary>
-        /// The status is always recorded, but the message and icon are set only while the control
+        /// The status and message are always recorded, but the icon is set only while the control
         /// is enabled.
         /// </summary>
         private void SetWarning(string value)
         {
             databaseStatus = DatabaseStatus.Warning;
+            currentWarning = value;
             if (Enabled)
             {
-                currentWarning = value;
                 warningProvider.SetError(comboBox1, value);
             }
         }
@@ -210,9 +210,9 @@ namespace Common.Applications.DatabaseResource.Databases
         private void SetError(string value)
         {
             databaseStatus = DatabaseStatus.Error;
+            currentWarning = value;
             if (Enabled)
             {
-                currentWarning = value;
                 errorProvider.SetError(comboBox1, value);
             }
         }
