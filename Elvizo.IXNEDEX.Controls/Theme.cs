@@ -99,17 +99,16 @@ namespace Elvizo.IXNEDEX.Controls
         {
             get 
             { 
-                // This getter overwrites the appearance field, which GetThemeValues also uses as
-                // the category currently being filled.
-                appearance = (Appearance) appearances[Key]; 
-                if(appearance == null)
+                // A local, so the appearance field that GetThemeValues is filling stays as it is.
+                Appearance found = (Appearance) appearances[Key];
+                if(found == null)
                 {		
                     // return default theme
                     return (Appearance) appearances["Default"];  
                 }
                 else
                 {	// return specified theme
-                    return appearance;
+                    return found;
                 }
             }
         }

@@ -126,6 +126,8 @@ namespace Elvizo.IXNEDEX.Tests
             Assert.Equal(new[] { "sub", "c.txt" }, seen[3]);
             Assert.Equal(new[] { "*.txt" }, seen[4]);
             Assert.Equal("datahost", place.CurrentMachineName);
+            var location = new LocationDescriptor { Drive = "srv", Path = "srv/srv-docs/in" };
+            Assert.Equal(new[] { "srv-docs", "in" }, location.DataSourceRelativePathElements.Cast<string>());
             Assert.Equal("/" + Path.GetFileName(dir) + "/c.txt", PathFormatter.FormatFullPath(place.CurrentLocationDescriptor, place.CurrentDataItemName));
         }
 

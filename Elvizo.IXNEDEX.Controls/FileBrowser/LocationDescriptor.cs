@@ -71,10 +71,9 @@ namespace Elvizo.IXNEDEX.Controls.FileBrowser
                     {
                         if (element.Trim() == string.Empty)
                             continue;
-                        // Any segment containing the drive text is skipped, so the drive never
-                        // shows as a folder. Throws if drive is null while path is set, and an
-                        // empty drive skips every segment.
-                        if (element.Contains(drive) == true)
+                        // The segment that is the drive is skipped, so the drive never shows as a
+                        // folder.
+                        if (element == drive)
                             continue;
                         list.Add(element);
                     }
