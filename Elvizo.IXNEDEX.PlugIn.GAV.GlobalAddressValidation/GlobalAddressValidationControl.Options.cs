@@ -353,7 +353,7 @@ namespace Elvizo.IXNEDEX.PlugIn.GAV.GlobalAddressValidation
         private void matchModeComboBox_ValueChanged(object sender, EventArgs e)
         {
             //determine state of max count
-            this.maximumResultsNumericEditor.Enabled = this.matchModeComboBox.Value.
+            this.maximumResultsNumericEditor.Enabled = this.MatchMode.
                     Equals(GlobalAddressValidationControl.Match_Mode.Relaxed.ToString());
             
             //set visibility

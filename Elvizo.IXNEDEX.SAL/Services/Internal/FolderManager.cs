@@ -68,9 +68,7 @@ namespace Elvizo.IXNEDEX.SAL.Services.Internal
         /// <returns>The root folders.</returns>
         public Folder[] getRootFolders() 
         {
-            // The conversion is given the proxy Folder type, but the result is cast to the client
-            // Folder array; if the produced array type does not match, this returns null.
-            return ServiceFacade.Instance.ConvertArrayToOM(service.getRootFolders(), typeof(WebServiceProxies.Folders.Folder)) as Folder[];
+            return ServiceFacade.Instance.ConvertArrayToOM(service.getRootFolders(), typeof(Folder)) as Folder[];
         }
 
         #endregion

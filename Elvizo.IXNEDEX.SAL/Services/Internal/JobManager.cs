@@ -49,9 +49,7 @@ namespace Elvizo.IXNEDEX.SAL.Services.Internal
         /// <returns>A job submit information object containing jobID, dataflowId, lastRun that indicates the time when the job was ran.</returns>
         public JobSubmitInfo startJob(string arg0)
         {
-			// The string job number is converted with the Job namespace and cast to
-			// DataflowDefinition; if conversion does not produce that type, null is submitted.
-			object rtn = service.submitJob(ServiceFacade.Instance.ConvertToWS(arg0, "Elvizo.IXNEDEX.WebServiceProxies.Job") as WebServiceProxies.Job.DataflowDefinition);
+			object rtn = service.startJob(arg0);
             return ServiceFacade.Instance.ConvertToOM(rtn) as JobSubmitInfo;
         }
 
