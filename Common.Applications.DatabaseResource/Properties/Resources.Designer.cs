@@ -69,7 +69,7 @@ namespace Common.Applications.DatabaseResource.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to There were no databases found in database selection. Auto selecting {0}.
+        ///   Looks up a localized string similar to There were no databases found in database selection. Auto selecting the first database..
         /// </summary>
         internal static string DatabaseAutoSelectedMsg {
             get {
